@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class particledestroyer : MonoBehaviour {
+	void Main () {				
+		Object.Destroy(gameObject, gameObject.particleSystem.duration);
+	}
+}
