@@ -820,10 +820,6 @@ public class maininventory : MonoBehaviour {
 		
 	}
 
-	void Awake () {
-		Main();
-	}
-
 	public void Main () {
 
 		main = GetComponent<mainstuff>();

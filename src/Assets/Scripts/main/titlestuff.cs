@@ -123,6 +123,10 @@ public class titlestuff : MonoBehaviour
 
 	}
 	
+	public void checkContinue () {
+		contButton.SetActive(global.gameActive);
+	}
+	
 	public void Main () {
 		
 
