@@ -1,0 +1,189 @@
+using System.Linq;
+using System.Reflection;
+using StandIn;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class SystemTests
+{
+	// The fields between globalvars' two //SAVE STATES markers.
+	static readonly FieldInfo[] SaveStates = typeof(globalvars).GetFields().SkipWhile(f => f.Name != "muted").ToArray();
+
+	[Fact]
+	public void J22_First_start_resets_the_save_and_a_later_start_loads_it_back()
+	{
+		var global = House.Open();
+		Host.Run(0.6f);
+		Assert.Equal((1, 5, false, true), (ES2.Load<int>("clockstate"), ES2.Load<int>("valves2do"), ES2.Load<bool>("muted"), ES2.Load<bool>("gameActive")));
+		House.Go("enterhouse", 2.1f);
+		foreach (var f in SaveStates)
+			f.SetValue(global, f.FieldType == typeof(bool) ? true : f.FieldType == typeof(int) ? 7 : (object)42f);
+		Scene.Click("inventorybutton");
+		var held = SaveStates.Select(f => f.GetValue(global)).ToArray();
+		Assert.Contains(true, held);
+
+		global = House.Open(Application.persistentDataPath);
+		Host.Frame();
+		Assert.Equal(held, SaveStates.Select(f => f.GetValue(global)).ToArray());
+		Host.Run(1.1f);
+		Assert.Equal(GameObject.Find("CAM1").transform.position, House.Camera.transform.position);
+		Assert.Equal(-120, GameObject.Find("doorentrance").transform.eulerAngles.y);
+	}
+
+	[Fact]
+	public void J23_Timer_shows_play_time_with_the_saved_seconds_and_pauses_and_stops()
+	{
+		House.Open();
+		Host.Run(65.5f);
+		Scene.Click("inventorybutton");
+		House.Open(Application.persistentDataPath);
+		var timer = House.Camera.GetComponent<timerScript>();
+		var text = GameObject.Find("TIMERTEXT").GetComponent<Text>();
+		Host.Run(10.1f);
+		Assert.Equal("01:15", text.text);
+		timer.pauseTimer();
+		Host.Run(5);
+		Assert.Equal("01:15", text.text);
+		timer.unpauseTimer();
+		Host.Run(2);
+		Assert.Equal("01:17", text.text);
+		timer.stopTimer();
+		Host.Run(3);
+		Assert.Equal("01:17", text.text);
+	}
+
+	[Fact]
+	public void J24_Cursor_follows_the_item_and_mode_and_the_hover_text_follows_the_mouse()
+	{
+		var global = House.Open();
+		var pointer = House.Camera.With<pointermain>();
+		pointer.overtext = new GameObject("overtext").AddComponent<Text>();
+		pointer.overtextOBJECT = new GameObject("overtextpanel");
+		Host.MoveMouse(740, 400);
+		global.description = "A valve!";
+		global.itemMode = 2;
+		Host.Run(0.1f);
+		Assert.Same(pointer.cursorImage2, pointer.cursorImage);
+		Assert.Equal("A valve!", pointer.overtext.text);
+		Assert.Equal((100, 130), (pointer.overtextOBJECT.transform.localPosition.x, pointer.overtextOBJECT.transform.localPosition.y));
+		foreach (var (item, cursor) in new[] { (3, pointer.cursorImage8), (17, pointer.cursorImage12), (24, pointer.cursorImage13) })
+		{
+			global.itemActive = item;
+			Host.Frame();
+			Assert.Same(cursor, pointer.cursorImage);
+		}
+
+		global = Scene.Open("2intro");
+		var intro = House.Camera.GetComponent<pointerintro>();
+		Host.MoveMouse(640, 360);
+		global.itemMode = 3;
+		global.description = "A pentacle?";
+		Host.Run(0.1f);
+		Assert.Same(intro.cursorImage3, intro.cursorImage);
+		Assert.Equal("A pentacle?", intro.overtext.text);
+		Assert.Equal(0.58f, intro.overtext.transform.position.y, 3);
+	}
+
+	[Fact]
+	public void J25_Item_message_slides_in_stops_at_minus_90_and_hides()
+	{
+		var global = House.Open();
+		var message = GameObject.Find("DROPINTEXT").GetComponent<Text>();
+		Host.Run(4);
+		Assert.Null(GameObject.Find("DROPINTEXT"));
+		global.itemCollected("Old rusty key collected!", global.messagelength);
+		Assert.Equal(("Old rusty key collected!", -1280f), (message.text, message.rectTransform.anchoredPosition.x));
+		Host.Frame();
+		Assert.Equal(-1216, message.rectTransform.anchoredPosition.x);
+		Host.Run(0.5f);
+		Assert.Equal(-90, message.rectTransform.anchoredPosition.x);
+		Host.Run(2.7f);
+		Assert.NotNull(GameObject.Find("DROPINTEXT"));
+		Host.Run(0.2f);
+		Assert.Null(GameObject.Find("DROPINTEXT"));
+	}
+
+	[Fact]
+	public void J26_Every_cue_plays_its_clip_and_ambient_sounds_play_only_when_on()
+	{
+		House.Open();
+		var play = House.Camera.GetComponent<audiomanager>();
+		Host.Run(0.2f);
+		var clips = typeof(audiomanager).GetFields().Where(f => f.FieldType == typeof(AudioClip)).Select(f => "sound: " + f.Name).ToList();
+		foreach (var cue in typeof(audiomanager).GetMethods().Where(m => m.Name.StartsWith("play") && m.DeclaringType == typeof(audiomanager)))
+		{
+			cue.Invoke(play, null);
+			Assert.Contains(Host.Log.Last(), clips);
+		}
+		Assert.True(play.audioTape.isPlaying);
+		Assert.Equal("taperecording5", play.audioTape.clip.name);
+		play.stopTape();
+		Assert.False(play.audioTape.isPlaying);
+
+		int before = Host.Log.Count;
+		Host.Run(100);
+		Assert.Contains(Host.Log.Skip(before), l => l.StartsWith("sound: randomAmbient"));
+		play.RANDOMSOUNDSON = false;
+		before = Host.Log.Count;
+		Host.Run(100);
+		Assert.DoesNotContain(Host.Log.Skip(before), l => l.StartsWith("sound: randomAmbient"));
+	}
+
+	static T Prop<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+
+	[Fact]
+	public void J27_Scenery_moves_turns_and_swings_on_the_clock()
+	{
+		Host.Reset("title");
+		Levels.MainCamera();
+		var orb = Prop<orbsine>("orb");
+		Prop<rotator>("fan").rotationspeed = 90;
+		Prop<testcamspin>("spin");
+		var tree = Prop<treerotator>("tree"); tree.move2position = 10; tree.time2move = 1;
+		var sign = Prop<titlemove>("sign"); sign.move2position = 3; sign.time2move = 1;
+		var slide = Prop<movefrom>("slide"); slide.move2position = -5; slide.time2move = 1; slide.delaytime = 1;
+		Host.Frame();
+		Assert.Equal(-5, slide.transform.position.z);
+		Host.Run(1);
+		Assert.Equal(Mathf.Sin(Time.time * 2) * 2, orb.transform.localPosition.y, 4);
+		Assert.Equal(-90 * Time.time, GameObject.Find("fan").transform.eulerAngles.y, 3);
+		Assert.Equal(2 * Time.time, GameObject.Find("spin").transform.eulerAngles.y, 3);
+		Assert.Equal(10, tree.transform.eulerAngles.z, 3);
+		Assert.Equal(3, sign.transform.position.z, 3);
+		Host.Run(1);
+		Assert.Equal(0, tree.transform.eulerAngles.z, 3);
+		Assert.Equal(0, sign.transform.position.z, 3);
+		Assert.Equal(0, slide.transform.position.z);
+	}
+
+	[Fact]
+	public void J27_Scenery_shakes_animates_scales_and_removes_itself()
+	{
+		Host.Reset("title");
+		Levels.MainCamera();
+		var shaker = Prop<shakeRandom>("lamp");
+		shaker.minDelay = shaker.maxDelay = 1; shaker.amountx = 1; shaker.time = 0.5f;
+		var clock = Prop<playfromRandom>("pendulum");
+		clock.gameObject.AddComponent<Animation>();
+		clock.animationName = "swing"; clock.animationSpeed = 2; clock.randomDelay = 1;
+		var box = Prop<iscalebox>("itembox");
+		Prop<ParticleSystem>("sparks").duration = 2;
+		GameObject.Find("sparks").AddComponent<particledestroyer>();
+		Host.Frame();
+		Assert.Equal(0, clock.animation["swing"].speed);
+		box.scaleUP();
+		Host.Run(1.25f);
+		Assert.NotEqual(0, shaker.transform.position.x);
+		Assert.Equal(2, clock.animation["swing"].speed);
+		Assert.Equal(2, Host.Log.Count(l => l == "animation: pendulum swing"));
+		Assert.Equal(1.2f, box.transform.localScale.x, 3);
+		box.scaleDOWN();
+		Host.Run(0.5f);
+		Assert.Equal(0, shaker.transform.position.x);
+		Assert.NotNull(GameObject.Find("sparks"));
+		Host.Run(0.6f);
+		Assert.Null(GameObject.Find("sparks"));
+		Assert.Equal(1, box.transform.localScale.x, 3);
+	}
+}
