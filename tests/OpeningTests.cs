@@ -165,10 +165,10 @@ public class OpeningTests
 			global.CAMPOSITION = position;
 			Host.Click(pentacle);
 			Host.Click(pentacle);
+			Assert.Equal(pentacle == "pent2", global.introdooropen);
 		}
 		Assert.Equal(5, global.pswitchesdone);
 		Host.Run(1.1f);
-		Assert.True(global.introdooropen);
 		Assert.Equal(180, GameObject.Find("pent2").transform.eulerAngles.z);
 		Assert.Equal(-85, GameObject.Find("door1").transform.eulerAngles.y);
 		Host.Click("enterthehouse");

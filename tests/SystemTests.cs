@@ -16,6 +16,7 @@ public class SystemTests
 		var global = House.Open();
 		Host.Run(0.6f);
 		Assert.Equal((1, 5, false, true), (ES2.Load<int>("clockstate"), ES2.Load<int>("valves2do"), ES2.Load<bool>("muted"), ES2.Load<bool>("gameActive")));
+		Assert.All(SaveStates, f => Assert.True(ES2.Exists(f.Name), f.Name));
 		House.Go("enterhouse", 2.1f);
 		foreach (var f in SaveStates)
 			f.SetValue(global, f.FieldType == typeof(bool) ? true : f.FieldType == typeof(int) ? 7 : (object)42f);
@@ -109,7 +110,8 @@ public class SystemTests
 	{
 		House.Open();
 		var play = House.Camera.GetComponent<audiomanager>();
-		Host.Run(0.2f);
+		Host.Run(9.9f);
+		Assert.DoesNotContain(Host.Log, l => l.StartsWith("sound: randomAmbient"));
 		var clips = typeof(audiomanager).GetFields().Where(f => f.FieldType == typeof(AudioClip)).Select(f => "sound: " + f.Name).ToList();
 		foreach (var cue in typeof(audiomanager).GetMethods().Where(m => m.Name.StartsWith("play") && m.DeclaringType == typeof(audiomanager)))
 		{
@@ -123,7 +125,7 @@ public class SystemTests
 
 		int before = Host.Log.Count;
 		Host.Run(100);
-		Assert.Contains(Host.Log.Skip(before), l => l.StartsWith("sound: randomAmbient"));
+		Assert.InRange(Host.Log.Skip(before).Count(l => l.StartsWith("sound: randomAmbient")), 3, 10);
 		play.RANDOMSOUNDSON = false;
 		before = Host.Log.Count;
 		Host.Run(100);
