@@ -27,7 +27,7 @@ namespace StandIn
 		public static readonly List<string> Log = new List<string>();
 		// Builds the level of that name after Application.LoadLevel; false when the host doesn't know it.
 		public static Func<string, bool> Levels;
-		public static float Step = 1 / 64f;
+		const float Step = 1 / 64f;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();

@@ -178,4 +178,23 @@ public class RuleTests
 		Host.Run(1.5f);
 		Assert.False(message.activeSelf);
 	}
+
+	[Fact]
+	public void Camera_moves_end_at_their_target_after_their_time_and_go_back_to_where_they_began()
+	{
+		Start(0);
+		var tools = House.Camera.GetComponent<cameramovetools>();
+		var (start, angles) = (House.Camera.transform.position, House.Camera.transform.eulerAngles);
+		tools.Movetotarget("CAM1", 1);
+		Host.Run(0.97f);
+		Assert.True(tools.cameramoving);
+		Host.Run(0.05f);
+		Assert.False(tools.cameramoving);
+		Assert.Equal((GameObject.Find("CAM1").transform.position, GameObject.Find("CAM1").transform.eulerAngles),
+			(House.Camera.transform.position, House.Camera.transform.eulerAngles));
+		tools.Movetoprevious(1);
+		Host.Run(1.05f);
+		Assert.False(tools.cameramoving);
+		Assert.Equal((start, angles), (House.Camera.transform.position, House.Camera.transform.eulerAngles));
+	}
 }

@@ -29,8 +29,7 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public float duration = 5;
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; Host.Log.Add("particles: " + name); }
+		public void Play() => Host.Log.Add("particles: " + name);
 	}
 
 	public class AnimationState

@@ -96,11 +96,7 @@ namespace UnityEngine
 		public Light light => gameObject.light;
 		public Animation animation => gameObject.animation;
 		public AudioSource audio => gameObject.audio;
-		public Collider collider => gameObject.collider;
-		public Renderer renderer => gameObject.renderer;
-		public Rigidbody rigidbody => gameObject.rigidbody;
 		public ParticleSystem particleSystem => gameObject.particleSystem;
-		public GUITexture guiTexture => gameObject.guiTexture;
 	}
 
 	public class Behaviour : Component

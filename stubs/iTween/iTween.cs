@@ -7,16 +7,16 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, easeInOutQuad, easeInOutSine, easeOutSine, easeOutExpo }
-	public enum LoopType { none, loop, pingPong }
+	public enum EaseType { linear, easeInOutSine, easeOutExpo }
+	public enum LoopType { pingPong }
 
 	public static float cameraFade { get; private set; }
 
 	string kind;
 	Hashtable args;
 	float begin, time;
-	bool begun, looping, pingPong;
-	Vector3 from, to, shake;
+	bool begun, pingPong;
+	Vector3 shake;
 	Action<float> apply, onValue;
 
 	public static Hashtable Hash(params object[] args)
@@ -64,9 +64,7 @@ public class iTween : MonoBehaviour
 		tween.args = args;
 		tween.time = Number(args, "time", 1);
 		tween.begin = Time.time + Number(args, "delay", 0);
-		var loop = args["looptype"]?.ToString().ToLowerInvariant();
-		tween.looping = loop == "loop" || loop == "pingpong";
-		tween.pingPong = loop == "pingpong";
+		tween.pingPong = args["looptype"]?.ToString().ToLowerInvariant() == "pingpong";
 		return tween;
 	}
 
@@ -75,9 +73,9 @@ public class iTween : MonoBehaviour
 		if (Time.time < begin) return;
 		if (!begun) { begun = true; Begin(); }
 		float p = time <= 0 ? 1 : (Time.time - begin) / time;
-		if (looping)
+		if (pingPong)
 		{
-			p %= pingPong ? 2 : 1;
+			p %= 2;
 			apply(p > 1 ? 2 - p : p);
 			return;
 		}
