@@ -103,7 +103,7 @@ namespace StandIn
 		}
 
 		// Puts the pointer on the object of that name (false if there is none), as the mouse would.
-		public static bool Point(string name)
+		static bool Point(string name)
 		{
 			pointer = objects.Find(o => !o.destroyed && o.name == name);
 			return pointer != null;

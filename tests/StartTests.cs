@@ -9,9 +9,11 @@ public class StartTests
 		var output = new StringWriter();
 		Console.SetIn(new StringReader(commands.Replace(";", "\n")));
 		Console.SetOut(output);
-		Environment.CurrentDirectory = Directory.CreateTempSubdirectory("haunted-start").FullName;
+		var folder = Directory.CreateTempSubdirectory("haunted-start").FullName;
+		Environment.CurrentDirectory = folder;
 		typeof(Levels).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
 		Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+		Assert.True(File.Exists(Path.Combine(folder, "saves", "es2save.txt")));
 		return output.ToString();
 	}
 
