@@ -6,20 +6,12 @@ using Xunit;
 
 public class HouseTests
 {
-	static globalvars Start(int position = 0, string data = null)
-	{
-		var global = House.Open(data);
-		Host.Run(1.1f);
-		global.CAMPOSITION = position;
-		return global;
-	}
-
 	static T Script<T>(string thing) where T : Component, new() => Scene.Thing(thing).With<T>();
 
 	[Fact]
 	public void J8_Walking_moves_between_positions_with_their_hover_texts()
 	{
-		var global = Start();
+		var global = House.Start();
 		Scene.Hover("enterhouse");
 		Assert.Equal("Go inside the house?", global.description);
 		House.Go("enterhouse", 2.1f);
@@ -48,7 +40,7 @@ public class HouseTests
 	[Fact]
 	public void J9_Inventory_opens_shows_what_was_got_and_chooses_items()
 	{
-		var global = Start();
+		var global = House.Start();
 		var inventory = House.Inventory;
 		global.orbsgot = 3;
 		global.boxkeygot = true;
@@ -92,7 +84,7 @@ public class HouseTests
 	[Fact]
 	public void J10_Switch_puzzle_opens_the_door_under_the_stairs_and_it_stays_open()
 	{
-		var global = Start(2);
+		var global = House.Start(2);
 		foreach (var name in new[] { "switchu2", "switchu4", "switchu7", "switchu8", "switchbut2", "switchbut4", "switchbut7", "switchbut8" })
 			Scene.Thing(name);
 		foreach (var name in new[] { "switchu2", "switchu4", "switchu7" })
@@ -107,7 +99,7 @@ public class HouseTests
 		House.Go("move2cam8");
 		Assert.Equal(8, global.CAMPOSITION);
 
-		Start(0, Application.persistentDataPath);
+		House.Start(0, Application.persistentDataPath);
 		Assert.Equal(100, GameObject.Find("doorunderstairs").transform.eulerAngles.y);
 	}
 
@@ -148,7 +140,7 @@ public class HouseTests
 	[Fact]
 	public void J12_Cog_locks_open_the_dining_room_and_the_cellar_with_the_cog_key()
 	{
-		var global = Start(6);
+		var global = House.Start(6);
 		global.cogkeygot = true;
 		Host.Button("INVENTORYCLICKED", 3);
 		Assert.Equal(4, global.itemActive);
@@ -420,7 +412,7 @@ public class HouseTests
 	[Fact]
 	public void J19_Altar_takes_spheres_crystals_and_the_stone_and_the_final_button_opens_the_shelves()
 	{
-		var global = Start(17);
+		var global = House.Start(17);
 		global.sphere1got = global.sphere2got = global.sphere3got = global.sphere4got = global.sphere5got = true;
 		global.crystal1got = global.crystal2got = global.crystal3got = global.crystal4got = global.crystal5got = true;
 		global.pentagongot = true;
@@ -451,7 +443,7 @@ public class HouseTests
 	[Fact]
 	public void J20_Ending_scares_then_shows_the_game_over_page_and_its_button_leaves()
 	{
-		var global = Start(23);
+		var global = House.Start(23);
 		Scene.Thing("inventorybutton");
 		Scene.Click("cam22move223");
 		Assert.Equal(-1, global.CAMPOSITION);
@@ -474,7 +466,7 @@ public class HouseTests
 		Host.Button("GAMEOVERSTUFF");
 		Assert.Equal("psisplash", Application.loadedLevelName);
 
-		global = Start();
+		global = House.Start();
 		global.orbsgot = 10; global.picturesdone = 8; global.notesgot = 5; global.tapesgot = 5; global.bodiesgot = 5;
 		Host.Button("GAMEOVERSTUFF");
 		Assert.Equal("epilogue", Application.loadedLevelName);
@@ -484,7 +476,7 @@ public class HouseTests
 	[Fact]
 	public void J21_Rats_run_and_ghosts_rise_when_their_spots_are_first_seen()
 	{
-		var global = Start(3);
+		var global = House.Start(3);
 		foreach (var name in new[] { "ratty4", "ratty5", "ratty6" })
 		{
 			var rat = Script<ratmove>(name);
@@ -508,7 +500,7 @@ public class HouseTests
 	[Fact]
 	public void J21_Bathroom_kitchen_and_fireplace_props_react_to_clicks()
 	{
-		var global = Start(30);
+		var global = House.Start(30);
 		foreach (var name in new[] { "scurtain", "bloodwater", "fireplace3d", "headscale" }) Scene.Thing(name);
 		Script<openfridge>("fridge").ID = 1;
 		Script<headfridge>("head").bloodparticleEmitter = new GameObject("blood").AddComponent<ParticleSystem>();
@@ -543,7 +535,7 @@ public class HouseTests
 	[Fact]
 	public void J21_Barrels_rugs_books_and_lights_move_and_go_back()
 	{
-		var global = Start(2);
+		var global = House.Start(2);
 		var barrel = Script<barrelmove>("barrel");
 		barrel.CAMPOS = 2; barrel.moveY = true; barrel.movedistance = 1; barrel.timetomove = 1;
 		var rug = Script<rugmove>("rug1"); rug.ID = 1; rug.CAM = 2;

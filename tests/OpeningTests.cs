@@ -21,8 +21,7 @@ public class OpeningTests
 	// A save folder with a game in progress: the house has been played in it once.
 	static string SavedGame()
 	{
-		House.Open();
-		Host.Run(1);
+		House.Start();
 		return Application.persistentDataPath;
 	}
 

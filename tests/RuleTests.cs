@@ -4,14 +4,6 @@ using Xunit;
 
 public class RuleTests
 {
-	static globalvars Start(int position)
-	{
-		var global = House.Open();
-		Host.Run(1.1f);
-		global.CAMPOSITION = position;
-		return global;
-	}
-
 	[Fact]
 	public void Intro_clicks_are_ignored_while_the_camera_moves_and_the_locked_door_keeps_the_house_shut()
 	{
@@ -33,7 +25,7 @@ public class RuleTests
 	[Fact]
 	public void Locked_ways_stay_locked_without_their_key_or_puzzle()
 	{
-		var global = Start(6);
+		var global = House.Start(6);
 		global.itemActive = 3;
 		foreach (var (position, click) in new[] { (6, "coglock1"), (6, "cam6move212"), (9, "coglock2"), (9, "cam9move217"),
 			(15, "cam15move216"), (26, "cam26move227"), (18, "cam20move221"), (18, "finalbutton") })
@@ -116,7 +108,7 @@ public class RuleTests
 	[Fact]
 	public void Inventory_chooses_only_items_that_were_got_and_not_used()
 	{
-		var global = Start(0);
+		var global = House.Start(0);
 		Scene.Click("inventorybutton");
 		Host.Run(0.6f);
 		global.sphere2got = global.sphere2used = true;
@@ -182,7 +174,7 @@ public class RuleTests
 	[Fact]
 	public void Camera_moves_end_at_their_target_after_their_time_and_go_back_to_where_they_began()
 	{
-		Start(0);
+		House.Start(0);
 		var tools = House.Camera.GetComponent<cameramovetools>();
 		var (start, angles) = (House.Camera.transform.position, House.Camera.transform.eulerAngles);
 		tools.Movetotarget("CAM1", 1);

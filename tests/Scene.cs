@@ -78,6 +78,15 @@ static class House
 		return global;
 	}
 
+	// The house after its first second, with the camera at the given position.
+	public static globalvars Start(int position = 0, string data = null)
+	{
+		var global = Open(data);
+		Host.Run(1.1f);
+		global.CAMPOSITION = position;
+		return global;
+	}
+
 	// Moves the camera through the scripts to CAMn: clicks name there and waits for the move.
 	public static void Go(string name, float wait = 1.1f)
 	{
