@@ -365,19 +365,10 @@ public class HouseTests
 		Assert.Equal(90, GameObject.Find("nut3").transform.eulerAngles.x);
 	}
 
-	static void Attic(string data = null)
-	{
-		House.Open(data);
-		Scene.Thing("clickcatcher").With<numberpuzzle>();
-		foreach (var name in new[] { "atticladder", "numcube1", "numcube2", "numcube3", "numcube4" }) Scene.Thing(name);
-		Host.Run(1.1f);
-	}
-
 	[Fact]
 	public void J18_Attic_codes_raise_the_phase_and_lower_the_ladder()
 	{
-		Attic();
-		var global = House.Camera.GetComponent<globalvars>();
+		var global = House.Attic();
 		global.CAMPOSITION = 26;
 		var codes = new[] { ("numcube1 numcube1 numcube1 numcube4 numcube4 numcube4", -5), ("numcube2 numcube3 numcube4", -10),
 			("numcube2 numcube3 numcube4", -15), ("numcube3 numcube4", -70) };

@@ -64,10 +64,7 @@ public class RuleTests
 	[Fact]
 	public void Attic_cubes_turn_one_step_at_a_time_and_only_from_the_attic_hatch()
 	{
-		var global = House.Open();
-		Scene.Thing("clickcatcher").With<numberpuzzle>();
-		foreach (var name in new[] { "atticladder", "numcube1", "numcube2", "numcube3", "numcube4" }) Scene.Thing(name);
-		Host.Run(1.1f);
+		var global = House.Attic();
 		global.CAMPOSITION = 25;
 		Scene.Click("numcube2");
 		global.CAMPOSITION = 26;

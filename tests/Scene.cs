@@ -87,6 +87,16 @@ static class House
 		return global;
 	}
 
+	// The house with the attic's number puzzle, its four cubes and its ladder.
+	public static globalvars Attic()
+	{
+		var global = Open();
+		Scene.Thing("clickcatcher").With<numberpuzzle>();
+		foreach (var name in new[] { "atticladder", "numcube1", "numcube2", "numcube3", "numcube4" }) Scene.Thing(name);
+		Host.Run(1.1f);
+		return global;
+	}
+
 	// Moves the camera through the scripts to CAMn: clicks name there and waits for the move.
 	public static void Go(string name, float wait = 1.1f)
 	{
