@@ -1,16 +1,17 @@
-// The start: does the Unity player's part for the game's opening levels. It opens the splash, builds each level
-// that the scripts request and that it knows, runs frames on the host clock and takes typed commands, one a line.
+// The start: does the Unity player's part for the game. It opens the splash, builds each level that the scripts
+// request and that it knows, runs frames on the host clock and takes typed commands, one a line.
 using System;
 using System.Globalization;
 using System.IO;
 using StandIn;
 using UnityEngine;
+using UnityEngine.UI;
 
 Host.Reset("psisplash", Path.Combine(Environment.CurrentDirectory, "saves"));
 string notBuilt = null;
 Host.Levels = name => Levels.Build(name) || (notBuilt = name) == null;
 Levels.Build("psisplash");
-Console.WriteLine("level psisplash -- commands: hover NAME, click NAME, key KEY, wait SECONDS, button METHOD, quit");
+Console.WriteLine("level psisplash -- commands: hover NAME, click NAME, key KEY, wait SECONDS, button METHOD [NUMBER], look NAME, quit");
 int shown = 0;
 for (string line; (line = Console.ReadLine()) != null;)
 {
@@ -29,19 +30,39 @@ for (string line; (line = Console.ReadLine()) != null;)
 			else answer = "wait takes a number of seconds";
 			break;
 		case "button":
-			if (Host.Button(arg)) Host.Frame();
-			else answer = "no button '" + arg + "' in this level";
+			var button = arg.Split(' ', 2);
+			bool numbered = button.Length > 1;
+			if (numbered && !int.TryParse(button[1], out _)) answer = "button takes a handler and a whole number";
+			else if (numbered ? Host.Button(button[0], int.Parse(button[1])) : Host.Button(arg)) Host.Frame();
+			else answer = "no button '" + button[0] + "' in this level";
 			break;
+		case "look": answer = Look(Host.Named(arg)) ?? "nothing named '" + arg + "' here"; break;
 		default: answer = "unknown command '" + words[0] + "'"; break;
 	}
 	for (; shown < Host.Log.Count; shown++) Console.WriteLine("  " + Host.Log[shown]);
 	if (answer != null) Console.WriteLine(answer);
-	var global = GameObject.Find("Main Camera")?.GetComponent<globalvars>();
-	Console.WriteLine("level " + Application.loadedLevelName + (Application.loadedLevelName == "2intro"
-		? " | CAMPOSITION " + global.CAMPOSITION + " | " + global.description : ""));
+	var cam = GameObject.Find("Main Camera");
+	var global = cam?.GetComponent<globalvars>();
+	var cursor = (UnityEngine.Object)cam?.GetComponent<pointermain>()?.cursorImage ?? cam?.GetComponent<pointerintro>()?.cursorImage;
+	Console.WriteLine("level " + Application.loadedLevelName + (global != null && cursor != null
+		? " | CAMPOSITION " + global.CAMPOSITION + " | cursor " + cursor + " | " + global.description : ""));
 	if (notBuilt != null)
 	{
-		Console.WriteLine("level " + notBuilt + " was requested; this start doesn't build it, so the run ends");
+		Console.WriteLine("level " + notBuilt + " has no scripts for this start to run, so the run ends");
 		return;
 	}
+}
+
+// What a player would see of the object: shown or hidden, where, and its text, sprite, renderer and light.
+static string Look(GameObject thing)
+{
+	if (thing == null) return null;
+	var t = thing.transform;
+	var seen = thing.name + ": " + (thing.activeInHierarchy ? "shown" : "hidden") + ", position " + t.position + ", rotation " + t.eulerAngles + ", scale " + t.localScale;
+	var text = thing.GetComponent<Text>()?.text ?? thing.GetComponent<GUIText>()?.text;
+	if (text != null) seen += ", text \"" + text + "\"";
+	if (thing.GetComponent<Image>() is Image image) seen += ", sprite " + (image.sprite?.name ?? "none");
+	if (thing.renderer != null) seen += ", renderer " + (thing.renderer.enabled ? "on" : "off");
+	if (thing.light != null) seen += ", light " + (thing.light.enabled ? "on" : "off") + " at " + thing.light.intensity.ToString(CultureInfo.InvariantCulture);
+	return seen;
 }

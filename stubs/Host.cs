@@ -115,6 +115,9 @@ namespace StandIn
 
 		public static void Press(string key) { keys.Add(key); Frame(); }
 
+		// The object of that name in the level, shown or hidden, or null.
+		public static GameObject Named(string name) => objects.Find(o => o.name == name);
+
 		public static void MoveMouse(float x, float y) => Input.mousePosition = new Vector3(x, y, 0);
 
 		// The level's UI button with that handler: calls it on the first active script that has it.
@@ -143,7 +146,7 @@ namespace StandIn
 		internal static GameObject PointedAt()
 		{
 			var c = pointer?.collider;
-			return c != null && !pointer.destroyed && pointer.activeSelf && c.enabled ? pointer : null;
+			return c != null && !pointer.destroyed && pointer.activeInHierarchy && c.enabled ? pointer : null;
 		}
 
 		internal static void LoadLevel(string name)
@@ -204,7 +207,7 @@ namespace StandIn
 		}
 
 		static bool Dead(Component c) => c.destroyed || c.gameObject.destroyed;
-		static bool Runs(MonoBehaviour b) => !Dead(b) && b.gameObject.activeSelf;
+		static bool Runs(MonoBehaviour b) => !Dead(b) && b.gameObject.activeInHierarchy;
 
 		static void Remove(Object obj)
 		{
@@ -216,7 +219,10 @@ namespace StandIn
 				c.gameObject.components.Remove(c);
 				if (c is MonoBehaviour m) behaviours.Remove(m);
 			}
-			if (go != null) { go.destroyed = true; objects.Remove(go); }
+			if (go == null) return;
+			go.destroyed = true;
+			objects.Remove(go);
+			foreach (var child in objects.FindAll(o => o.transform.parent == go.transform)) Remove(child);
 		}
 
 		static MethodInfo Method(Type type, string name)

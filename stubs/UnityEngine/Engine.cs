@@ -28,9 +28,10 @@ namespace UnityEngine
 			Screen.width = width;
 			Screen.height = height;
 			fullScreen = fullscreen;
+			Host.Log.Add("screen: " + width + " x " + height + (fullscreen ? " full screen" : " window"));
 		}
 
-		internal static void Reset() => SetResolution(1280, 720, false);
+		internal static void Reset() { width = 1280; height = 720; fullScreen = false; }
 	}
 
 	public static class Time

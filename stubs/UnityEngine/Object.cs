@@ -48,6 +48,7 @@ namespace UnityEngine
 
 		public Transform transform { get; }
 		public bool activeSelf => active;
+		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value) => active = value;
 
 		public T AddComponent<T>() where T : Component, new() => (T)Attach(new T());
@@ -70,7 +71,7 @@ namespace UnityEngine
 				Host.Log.Add("error: SendMessage " + methodName + " has no receiver on " + name);
 		}
 
-		public static GameObject Find(string name) => Host.objects.Find(o => o.active && !o.destroyed && o.name == name);
+		public static GameObject Find(string name) => Host.objects.Find(o => o.activeInHierarchy && !o.destroyed && o.name == name);
 
 		public Light light => GetComponent<Light>();
 		public Animation animation => GetComponent<Animation>();
@@ -123,9 +124,10 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	// No hierarchy: local and world values are the same.
+	// A parent only hides and destroys its children: local and world values are the same.
 	public class Transform : Component
 	{
+		public Transform parent { get; set; }
 		public Vector3 position { get; set; }
 		public Vector3 localPosition { get => position; set => position = value; }
 		public Vector3 eulerAngles { get; set; }
