@@ -40,12 +40,7 @@ public class RuleTests
 	[Fact]
 	public void Clock_turns_only_at_the_clock_and_a_wrong_time_opens_nothing()
 	{
-		var global = House.Open();
-		Scene.Thing("clock").With<clockpuzzle>();
-		Scene.Thing("cogkey").With<collectcogkey>();
-		foreach (var name in new[] { "shelf1", "hfinger", "mfinger" }) Scene.Thing(name);
-		Host.Run(1.1f);
-		global.CAMPOSITION = 5;
+		var global = House.Start(5);
 		for (int i = 0; i < 9; i++) Scene.Click(i < 6 ? "hbut" : "mbut");
 		global.CAMPOSITION = 6;
 		for (int i = 0; i < 8; i++) Scene.Click(i < 5 ? "hbut" : "mbut");
@@ -64,8 +59,7 @@ public class RuleTests
 	[Fact]
 	public void Attic_cubes_turn_one_step_at_a_time_and_only_from_the_attic_hatch()
 	{
-		var global = House.Attic();
-		global.CAMPOSITION = 25;
+		var global = House.Start(25);
 		Scene.Click("numcube2");
 		global.CAMPOSITION = 26;
 		Scene.Click("numcube2");
@@ -80,19 +74,15 @@ public class RuleTests
 	[Fact]
 	public void Items_count_only_at_their_position_with_the_right_item_and_their_condition()
 	{
-		var global = House.Open();
-		var note1 = Scene.Thing("notecollect1").With<notecollect>(); note1.ID = 1; note1.CAM = 5;
-		var note5 = Scene.Thing("notecollect5").With<notecollect>(); note5.ID = 5; note5.CAM = 31;
-		var orb = Scene.Thing("ORB1").With<orbmover>(); orb.ID = 1; orb.minDelay = orb.maxDelay = 60;
-		var valve = Scene.Thing("nut1").With<valveturn>(); valve.ID = 1; valve.CAMPOS = 31;
-		Scene.Thing("redbar");
-		Host.Run(1.1f);
-		global.CAMPOSITION = 31;
-		foreach (var item in new[] { "notecollect1", "notecollect5", "ORB1", "nut1", "sphere1button" }) Scene.Click(item);
+		var global = House.Start(31);
+		foreach (var item in new[] { "notecollect1", "notecollect5", "crystal1", "ORB1", "nut1", "sphere1button" }) Scene.Click(item);
 		global.CAMPOSITION = 17;
 		global.itemActive = 21;
 		Scene.Click("sphere1button");
-		Assert.False(global.note1got || global.note5got || global.orb1got || global.valve1done || global.sphere1placed);
+		global.CAMPOSITION = 19;
+		global.itemActive = 3;
+		Scene.Click("nut1");
+		Assert.False(global.note1got || global.note5got || global.crystal1got || global.orb1got || global.valve1done || global.sphere1placed);
 		Assert.Equal(5, global.valves2do);
 		global.CAMPOSITION = 31;
 		global.bathempty = true;
@@ -130,23 +120,15 @@ public class RuleTests
 			"door2cellaropened", "sphere2placed", "boxkeygot", "cogkeygot", "spannergot", "pentagongot", "note2got", "orb3got", "picture1done" })
 			ES2.Save(true, key);
 		ES2.Save(4, "clockstate");
+		var shelves = GameObject.Find("shelves3").transform.position.z;
 		House.Open(Application.persistentDataPath);
-		Scene.Thing("clock").With<clockpuzzle>();
-		Scene.Thing("cogkey").With<collectcogkey>();
-		Scene.Thing("boxkey3d").With<boxkeycollect>();
-		Scene.Thing("spanner3d").With<spannercollect>();
-		Scene.Thing("pentagonstone1").With<pentagoncollect>();
-		Scene.Thing("notecollect2").With<notecollect>();
-		Scene.Thing("ORB3").With<orbmover>().ID = 3;
-		Scene.Thing("picture1fall").With<pictures>().gameObject.AddComponent<Animation>();
-		foreach (var name in new[] { "shelf1", "shelf2", "shelf3", "spherecollect1" }) Scene.Thing(name);
-		Host.Run(3.6f);
+		Host.Run(7.1f);
 		foreach (var gone in new[] { "shelf1", "shelf2", "shelf3", "cogkey", "boxkey3d", "spanner3d", "pentagonstone1", "notecollect2", "ORB3" })
 			Assert.Null(GameObject.Find(gone));
 		Assert.True(GameObject.Find("pentagonstonerender").renderer.enabled);
 		Assert.True(GameObject.Find("sphere2final").renderer.enabled);
 		Assert.False(GameObject.Find("sphere1final").renderer.enabled);
-		Assert.Equal(2.5f, GameObject.Find("shelves3").transform.position.z);
+		Assert.Equal(shelves + 2.5f, GameObject.Find("shelves3").transform.position.z);
 		Assert.Equal((-90f, -100f, 100f), (GameObject.Find("doorupstairs").transform.eulerAngles.y,
 			GameObject.Find("door2diningroom").transform.eulerAngles.y, GameObject.Find("doorcellar").transform.eulerAngles.y));
 		Assert.Equal(4, GameObject.Find("picture1fall").animation["fall"].speed);

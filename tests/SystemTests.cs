@@ -58,9 +58,7 @@ public class SystemTests
 	public void J24_Cursor_follows_the_item_and_mode_and_the_hover_text_follows_the_mouse()
 	{
 		var global = House.Open();
-		var pointer = House.Camera.With<pointermain>();
-		pointer.overtext = new GameObject("overtext").AddComponent<Text>();
-		pointer.overtextOBJECT = new GameObject("overtextpanel");
+		var pointer = House.Camera.GetComponent<pointermain>();
 		Host.MoveMouse(740, 400);
 		global.description = "A valve!";
 		global.itemMode = 2;
@@ -132,60 +130,65 @@ public class SystemTests
 		Assert.DoesNotContain(Host.Log.Skip(before), l => l.StartsWith("sound: randomAmbient"));
 	}
 
-	static T Prop<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
-
 	[Fact]
 	public void J27_Scenery_moves_turns_and_swings_on_the_clock()
 	{
-		Host.Reset("title");
-		Levels.MainCamera();
-		var orb = Prop<orbsine>("orb");
-		Prop<rotator>("fan").rotationspeed = 90;
-		Prop<testcamspin>("spin");
-		var tree = Prop<treerotator>("tree"); tree.move2position = 10; tree.time2move = 1;
-		var sign = Prop<titlemove>("sign"); sign.move2position = 3; sign.time2move = 1;
-		var slide = Prop<movefrom>("slide"); slide.move2position = -5; slide.time2move = 1; slide.delaytime = 1;
+		Scene.Open("title");
+		var logo = GameObject.Find("titlelogo").GetComponent<titlemove>();
 		Host.Frame();
-		Assert.Equal(-5, slide.transform.position.z);
-		Host.Run(1);
-		Assert.Equal(Mathf.Sin(Time.time * 2) * 2, orb.transform.localPosition.y, 4);
-		Assert.Equal(-90 * Time.time, GameObject.Find("fan").transform.eulerAngles.y, 3);
-		Assert.Equal(2 * Time.time, GameObject.Find("spin").transform.eulerAngles.y, 3);
-		Assert.Equal(10, tree.transform.eulerAngles.z, 3);
-		Assert.Equal(3, sign.transform.position.z, 3);
-		Host.Run(1);
-		Assert.Equal(0, tree.transform.eulerAngles.z, 3);
-		Assert.Equal(0, sign.transform.position.z, 3);
-		Assert.Equal(0, slide.transform.position.z);
+		Host.Run(logo.time2move);
+		Assert.Equal(logo.move2position, logo.transform.position.z, 3);
+		Assert.Equal(House.Camera.GetComponent<testcamspin>().rotationsPerMinute * Time.time, House.Camera.transform.eulerAngles.y, 3);
+		Host.Run(logo.time2move);
+		Assert.Equal(0, logo.transform.position.z, 3);
+
+		Scene.Open("2intro");
+		var tree = GameObject.Find("tree1").GetComponent<treerotator>();
+		Host.Frame();
+		Host.Run(tree.time2move);
+		Assert.Equal(tree.move2position, tree.transform.eulerAngles.z, 3);
+
+		House.Open();
+		var mist = GameObject.Find("cellarmist").GetComponent<movefrom>();
+		Host.Frame();
+		Assert.Equal(mist.move2position, mist.transform.position.z);
+		Host.Run(mist.time2move);
+		var orb = GameObject.Find("orbglow").GetComponent<orbsine>();
+		Assert.Equal(Mathf.Sin(Time.time * orb.speed) * orb.max, orb.transform.localPosition.y, 4);
+		Assert.Equal(-GameObject.Find("ceilingfan").GetComponent<rotator>().rotationspeed * Time.time, GameObject.Find("ceilingfan").transform.eulerAngles.y, 2);
+		Assert.Equal(0, mist.transform.position.z);
 	}
 
 	[Fact]
 	public void J27_Scenery_shakes_animates_scales_and_removes_itself()
 	{
-		Host.Reset("title");
-		Levels.MainCamera();
-		var shaker = Prop<shakeRandom>("lamp");
-		shaker.minDelay = shaker.maxDelay = 1; shaker.amountx = 1; shaker.time = 0.5f;
-		var clock = Prop<playfromRandom>("pendulum");
-		clock.gameObject.AddComponent<Animation>();
-		clock.animationName = "swing"; clock.animationSpeed = 2; clock.randomDelay = 1;
-		var box = Prop<iscalebox>("itembox");
-		Prop<ParticleSystem>("sparks").duration = 2;
-		GameObject.Find("sparks").AddComponent<particledestroyer>();
+		House.Open();
+		var shaker = GameObject.Find("chandelier").GetComponent<shakeRandom>();
+		var clock = GameObject.Find("pendulum").GetComponent<playfromRandom>();
+		var box = GameObject.Find("ibutton").GetComponent<iscalebox>();
 		Host.Frame();
 		Assert.Equal(0, clock.animation["swing"].speed);
-		box.scaleUP();
-		Host.Run(1.25f);
-		Assert.NotEqual(0, shaker.transform.position.x);
-		Assert.Equal(2, clock.animation["swing"].speed);
+		Host.Button("scaleUP");
+		Host.Run(clock.randomDelay);
+		Assert.Equal(clock.animationSpeed, clock.animation["swing"].speed);
 		Assert.Equal(2, Host.Log.Count(l => l == "animation: pendulum swing"));
 		Assert.Equal(1.2f, box.transform.localScale.x, 3);
-		box.scaleDOWN();
-		Host.Run(0.5f);
-		Assert.Equal(0, shaker.transform.position.x);
-		Assert.NotNull(GameObject.Find("sparks"));
-		Host.Run(0.6f);
-		Assert.Null(GameObject.Find("sparks"));
+		Host.Button("scaleDOWN");
+		Host.Run(1);
 		Assert.Equal(1, box.transform.localScale.x, 3);
+		var moved = false;
+		for (int i = 0; i <= shaker.maxDelay * 64 && !moved; i++, Host.Frame()) moved = shaker.transform.position.x != 0;
+		Assert.True(moved);
+		Host.Run(shaker.time);
+		Assert.Equal(0, shaker.transform.position.x);
+
+		var global = House.Start(3);
+		House.Choose(1);
+		Scene.Click("ORB2");
+		var particles = GameObject.Find("orbparticles(Clone)");
+		Host.Run(particles.particleSystem.duration - 0.1f);
+		Assert.NotNull(GameObject.Find("orbparticles(Clone)"));
+		Host.Run(0.2f);
+		Assert.Null(GameObject.Find("orbparticles(Clone)"));
 	}
 }
