@@ -31,9 +31,9 @@ for (string line; (line = Console.ReadLine()) != null;)
 			break;
 		case "button":
 			var button = arg.Split(' ', 2);
-			bool numbered = button.Length > 1;
-			if (numbered && !int.TryParse(button[1], out _)) answer = "button takes a handler and a whole number";
-			else if (numbered ? Host.Button(button[0], int.Parse(button[1])) : Host.Button(arg)) Host.Frame();
+			int number = 0;
+			if (button.Length > 1 && !int.TryParse(button[1], out number)) answer = "button takes a handler and a whole number";
+			else if (button.Length > 1 ? Host.Button(button[0], number) : Host.Button(arg)) Host.Frame();
 			else answer = "no button '" + button[0] + "' in this level";
 			break;
 		case "look": answer = Look(Host.Named(arg)) ?? "nothing named '" + arg + "' here"; break;

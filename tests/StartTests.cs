@@ -48,6 +48,8 @@ public class StartTests
 		foreach (var counter in new[] { "orbcounter", "picturescounter", "notescounter", "tapescounter", "spherescounter", "crystalscounter", "bodiescounter" })
 			Assert.Matches(counter + ": shown, .*, text \"(10|8|5)\"\n", output);
 		foreach (var box in Enumerable.Range(1, 6)) Assert.Contains("BOX " + box + " CLICKED", output);
+		Assert.Contains("NOTE5Image: shown", output);
+		Assert.Contains("| Tape 3 is playing!", output);
 		Assert.Contains("GAMEOVERPANEL: shown", output);
 		Assert.Contains("ALL STUFF COLLECTED", output);
 		Assert.EndsWith("level epilogue has no scripts for this start to run, so the run ends\n", output);
