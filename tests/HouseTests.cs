@@ -94,6 +94,7 @@ public class HouseTests
 		House.Go("understairs");
 		foreach (var name in new[] { "switchu2", "switchu4", "switchu7" })
 			Scene.Click(name);
+		Host.Click("");
 		Assert.False(global.doorunderstairsopened);
 		Assert.Equal(-0.2f, GameObject.Find("switchbut4").transform.localPosition.y);
 		Scene.Click("switchu8");

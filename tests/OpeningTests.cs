@@ -141,7 +141,7 @@ public class OpeningTests
 		Host.Hover("overleft");
 		Assert.Equal("Look around here?", global.description);
 
-		foreach (var (click, cam, position) in new[] { ("overright", "CAM2", 2), ("sidegrate", "CAM2", 2), ("overright", "CAM1", 1),
+		foreach (var (click, cam, position) in new[] { ("overright", "CAM2", 2), ("", "CAM2", 2), ("sidegrate", "CAM2", 2), ("overright", "CAM1", 1),
 			("overleft", "CAM3", 3), ("tombstonefall", "CAM3", 3), ("overleft", "CAM1", 1), ("door1", "CAM4", 4), ("overback", "CAM1", 1) })
 		{
 			Host.Click(click);

@@ -43,6 +43,7 @@ public class SystemTests
 		var text = GameObject.Find("TIMERTEXT").GetComponent<Text>();
 		Host.Run(10.1f);
 		Assert.Equal("01:15", text.text);
+		Assert.Equal(75, timer.totalseconds);
 		timer.pauseTimer();
 		Host.Run(5);
 		Assert.Equal("01:15", text.text);

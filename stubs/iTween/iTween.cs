@@ -1,10 +1,8 @@
 // Replacement for iTween, the free Unity tween library that no registry serves, written from the game's calls:
 // each tween is a component on its object that runs on the host clock (linear easing) and ends exactly at its
-// target, then sends oncomplete. A tween that starts while the same tween runs on its object is dropped.
-// There is no screen to fade: the camera fade only keeps its amount.
+// target, then sends oncomplete. There is no screen to fade: the camera fade only keeps its amount.
 using System;
 using System.Collections;
-using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -73,12 +71,7 @@ public class iTween : MonoBehaviour
 	void Update()
 	{
 		if (Time.time < begin) return;
-		if (!begun)
-		{
-			if (gameObject.components.Exists(c => c is iTween t && t.begun && t.kind == kind && Same(t.args, args))) { Destroy(this); return; }
-			begun = true;
-			Begin();
-		}
+		if (!begun) { begun = true; Begin(); }
 		float p = time <= 0 ? 1 : (Time.time - begin) / time;
 		if (pingPong)
 		{
@@ -138,8 +131,6 @@ public class iTween : MonoBehaviour
 
 	static float Number(Hashtable args, string key, float otherwise) =>
 		args.ContainsKey(key) ? Convert.ToSingle(args[key]) : otherwise;
-
-	static bool Same(Hashtable a, Hashtable b) => a.Count == b.Count && a.Keys.Cast<object>().All(k => b.ContainsKey(k) && Equals(a[k], b[k]));
 
 	static float Jitter(float amount) => UnityEngine.Random.Range(-amount, amount);
 }

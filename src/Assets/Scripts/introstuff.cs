@@ -85,6 +85,7 @@ public class introstuff : MonoBehaviour
 		pointerRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Input.GetMouseButtonUp(0) && !cameratools.cameramoving && !INTROTEXTON)
 		{
+			clicked = null;
 			if (Physics.Raycast(pointerRay, out hit))
 			{
 				Debug.Log(hit.collider.name);

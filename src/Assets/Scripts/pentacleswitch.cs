@@ -18,7 +18,7 @@ public class pentacleswitch : MonoBehaviour {
 	void checkPentacles(){
 		bool TRUE = true;
 		checkSpheredrop();
-		checkShelves();
+		if(ID == 1) checkShelves();
 		
 		if(global.pentacle1done == TRUE && GameObject.Find("pentacle-entrance1") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-entrance1"), iTween.Hash("z", 180,"islocal", true, "time", 0, "easetype", "linear"));

@@ -159,6 +159,7 @@ public virtual  void  Update (){
  
     if ((Input.GetMouseButtonUp(0))&&(!cameratools.cameramoving)&&(!mainInv.inventoryopen))
     {
+        clicked = null;
         if(Physics.Raycast(ray,out hit))
         {
             Debug.Log(hit.collider.name);

@@ -42,7 +42,7 @@ public class timerScript : MonoBehaviour {
    guiTime = Time.time - startTime + timesaved;
    		minutes = (int) guiTime/60;
   			 seconds = (int)guiTime%60;
-  			 totalseconds = (int)guiTime + timesaved;
+  			 totalseconds = (int)guiTime;
   			 textTime = string.Format("{0:00}:{1:00}", minutes, seconds);
    		timertextObject.text=textTime;
    }else{
