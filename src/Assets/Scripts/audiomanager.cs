@@ -312,10 +312,9 @@ public class audiomanager : MonoBehaviour
 	
 	public virtual void RandomAmbientSounds(  )  
 	{
-		bool ON = true;		
 		randomAmbient = Random.Range(0, randomMAX);
 		
-		if (RANDOMSOUNDSON == ON){
+		if (RANDOMSOUNDSON){
 		
 		
 			if (randomAmbient == 1) {

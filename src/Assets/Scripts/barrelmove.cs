@@ -46,13 +46,12 @@ public class barrelmove : MonoBehaviour
 
 	public virtual void moveBarrel(  )  
 	{
-		bool changeX = true;
 		
-		if (moveX == changeX){
+		if (moveX){
 			iTween.MoveBy(gameObject, iTween.Hash("x", movedistance, "time", timetomove, "islocal", true));
-		} else if (moveY == changeX){
+		} else if (moveY){
 			iTween.MoveBy(gameObject, iTween.Hash("y", movedistance, "time", timetomove, "islocal", true));
-		} else if (moveZ == changeX){
+		} else if (moveZ){
 			iTween.MoveBy(gameObject, iTween.Hash("z", movedistance, "time", timetomove, "islocal", true));
 		} 
 			

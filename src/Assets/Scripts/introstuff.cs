@@ -80,7 +80,6 @@ public class introstuff : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		checkifdooropen();
 		pointerRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Input.GetMouseButtonUp(0) && !cameratools.cameramoving && !INTROTEXTON)
@@ -125,7 +124,7 @@ public class introstuff : MonoBehaviour
 					global.CAMPOSITION = 4;
 					resetText();
 				}
-				if (RuntimeServices.EqualityOperator(clicked, "enterthehouse") && global.introdooropen == flag)
+				if (RuntimeServices.EqualityOperator(clicked, "enterthehouse") && global.introdooropen)
 				{
 					Debug.Log("DOOR1 CLICKED");
 					cameratools.Movetotarget("CAM4", global.camspeed);
@@ -197,7 +196,7 @@ public class introstuff : MonoBehaviour
 					global.CAMPOSITION = 1;
 					resetText();
 				}
-				if (RuntimeServices.EqualityOperator(clicked, "enterthehouse") && global.introdooropen == flag && !global.introcompleted)
+				if (RuntimeServices.EqualityOperator(clicked, "enterthehouse") && global.introdooropen && !global.introcompleted)
 				{
 					Debug.Log("INTRO COMPLETED");
 					global.introcompleted = true;
@@ -363,7 +362,6 @@ public class introstuff : MonoBehaviour
 
 	public virtual void cam2overs()
 	{
-		bool flag = true;
 		overTEXT.SetActive(true);
 		global.itemMode = 1;
 		if (RuntimeServices.EqualityOperator(overStuff, "overright"))
@@ -376,7 +374,7 @@ public class introstuff : MonoBehaviour
 			global.itemMode = 3;
 			global.description = "A rotten old door!";
 		}
-		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && sidergateopened == flag)
+		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && sidergateopened)
 		{
 			global.description = "Door opened!";
 		}

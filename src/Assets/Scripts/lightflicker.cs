@@ -23,8 +23,7 @@ public class lightflicker : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (global.spotlightflickeron == flag && !(Random.value >= flickerSpeed))
+		if (global.spotlightflickeron && !(Random.value >= flickerSpeed))
 		{
 			if (light.intensity == originalintensity)
 			{

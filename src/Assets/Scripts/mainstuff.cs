@@ -62,8 +62,7 @@ public virtual  void  KONGGameplays (){
 
 public virtual  void  OnGUI (){
 
-    bool debuger = true;
-    if ((global.TESTING == debuger))
+    if (global.TESTING)
     {
         GUI.Label (new Rect (10,10,200,20), "CAMPOSITION = " + global.CAMPOSITION );
     }
@@ -72,10 +71,8 @@ public virtual  void  OnGUI (){
 
 
 public virtual  void  initializeStuff (){
-    //debug messages
-    bool debug = true;
 
-    if (global.pentagoninplace == debug)
+    if (global.pentagoninplace)
     {
      GameObject.Find ("pentagonstonerender").renderer.enabled = true; 
     }
@@ -84,7 +81,7 @@ public virtual  void  initializeStuff (){
      GameObject.Find ("pentagonstonerender").renderer.enabled = false;   
     }
     
-    if (global.finalbuttonpressed == debug)
+    if (global.finalbuttonpressed)
     {
      iTween.MoveBy(GameObject.Find("shelves3"),iTween.Hash
                    ("z", 2.5f , "islocal",true,"time", 0,"easetype",iTween.EaseType.linear));
@@ -92,21 +89,21 @@ public virtual  void  initializeStuff (){
           
     print ("UPSTAIRS = " + global.door2upstairsopened);
     
-   if (global.door2upstairsopened == debug)
+   if (global.door2upstairsopened)
    {
      iTween.RotateTo(GameObject.Find("doorupstairs"),iTween.Hash
                   ("y", -90 , "islocal",true, "time", 0,"easetype",iTween.EaseType.linear));
   }
   
   print ("DINING ROOM DOOR = " + global.door2diningroomopened);
-  if (global.door2diningroomopened == debug)
+  if (global.door2diningroomopened)
    {
      iTween.RotateTo(GameObject.Find("door2diningroom"),iTween.Hash
                   ("y", -100 , "islocal",true,"time", 3,"easetype",iTween.EaseType.linear));
   }
   
   print ("CELLAR DOOR = " + global.door2cellaropened);
-  if (global.door2cellaropened == debug)
+  if (global.door2cellaropened)
    {
      iTween.RotateTo(GameObject.Find("doorcellar"),iTween.Hash
                   ("y", 100 , "islocal",true,"time", 1,"easetype",iTween.EaseType.linear));
@@ -131,10 +128,9 @@ public virtual  void  initializeStuff (){
 
 public virtual  void  Update (){
 
-    bool debuger = true;
 
     //START OF DEBUG
-    if ((global.TESTING == debuger))
+    if (global.TESTING)
     {
         //Debug your script - can remove in released version
            if (Input.GetKeyDown("1"))  {global.CAMPOSITION = 8;     cameratools.Movetotarget("CAM8",global.camspeed);      resetText ();}
@@ -389,8 +385,6 @@ public virtual  void  cam1clicks (){
 
 public virtual  void  cam2clicks (){
 
-    //bool of understairs door
-    bool debug = true;
 
     if (global.CAMPOSITION == 2)
     {
@@ -406,7 +400,7 @@ public virtual  void  cam2clicks (){
               global.CAMPOSITION = 1;
               resetText ();
       }
-      else if (((string)clicked == "move2cam8")&&(global.doorunderstairsopened == debug))
+      else if (((string)clicked == "move2cam8")&&(global.doorunderstairsopened))
       {
               cameratools.Movetotarget("CAM8",global.camspeed);
               global.CAMPOSITION = 8;
@@ -450,8 +444,6 @@ public virtual  void  cam3clicks (){
 
 public virtual  void  cam4clicks (){
 
-     //debug bools
-     bool debug = true;
 
      if (global.CAMPOSITION == 4)
      {
@@ -493,13 +485,13 @@ public virtual  void  cam4clicks (){
                     cameratools.Movetotarget("CAM4under",global.camspeed);
                     resetText();
           }
-           else if (((string)clicked == "tablelanding")&&(global.CLOSEUP == debug))
+           else if (((string)clicked == "tablelanding")&&(global.CLOSEUP))
           {
                     global.CLOSEUP = false;
                     cameratools.Movetotarget("CAM4",global.camspeed);
                     resetText();
           }
-           else if (((string)clicked == "BACKBUTTON")&&(global.CLOSEUP == debug))
+           else if (((string)clicked == "BACKBUTTON")&&(global.CLOSEUP))
           {
                     global.CLOSEUP = false;
                     cameratools.Movetotarget("CAM4",global.camspeed);
@@ -551,7 +543,6 @@ public virtual  void  cam5clicks (){
 
 public virtual  void  cam6clicks (){
 
-     bool debug = true;
 
      if (global.CAMPOSITION == 6)
      {
@@ -573,7 +564,7 @@ public virtual  void  cam6clicks (){
                    global.itemActive = 1;
           }
 
-           else if (((string)clicked == "cam6move212")&&(global.door2diningroomopened == debug))
+           else if (((string)clicked == "cam6move212")&&(global.door2diningroomopened))
          {
                    cameratools.Movetotarget("CAM12",global.camspeed);
                    global.CAMPOSITION = 12;
@@ -657,7 +648,6 @@ public virtual  void  cam8clicks (){
 
 public virtual  void  cam9clicks (){
 
-     bool debug = true;
 
 
      if (global.CAMPOSITION == 9)
@@ -681,7 +671,7 @@ public virtual  void  cam9clicks (){
               global.CAMPOSITION = 10;
               resetText ();
           }
-          else if (((string)clicked == "cam9move217")&&(global.door2cellaropened == debug))
+          else if (((string)clicked == "cam9move217")&&(global.door2cellaropened))
           {
                    cameratools.movevia2cameras("CAMcellardown",1,"CAM17",2,1,17);
                    resetText ();
@@ -714,7 +704,6 @@ public virtual  void  cam9clicks (){
 
 public virtual  void  cam10clicks (){
 
-     bool debug = true;
 
      if (global.CAMPOSITION == 10)
      {
@@ -737,7 +726,7 @@ public virtual  void  cam10clicks (){
                       GameObject.Find("ratty3").GetComponent<ratmove>().SendMessage("moveRat");
               }
           }
-          else if (((string)clicked == "cam10back28")&&(global.CLOSEUP == debug))
+          else if (((string)clicked == "cam10back28")&&(global.CLOSEUP))
           {
 
               global.CLOSEUP = false;
@@ -942,7 +931,6 @@ public virtual  void  cam14clicks (){
 
 public virtual  void  cam15clicks (){
 
-     bool debug = true;
 
      if (global.CAMPOSITION == 15)
      {
@@ -952,7 +940,7 @@ public virtual  void  cam15clicks (){
               global.CAMPOSITION = 12;
               resetText ();
           }
-          else if (((string)clicked == "cam15move216")&&(global.diningsecretfound == debug))
+          else if (((string)clicked == "cam15move216")&&(global.diningsecretfound))
           {
               cameratools.Movetotarget("CAM16",global.camspeed);
               global.CAMPOSITION = 16;
@@ -1084,7 +1072,6 @@ public virtual  void  cam17clicks (){
 
 public virtual  void  cam18clicks (){
 
-     bool debug = true;
 
      if (global.CAMPOSITION == 18)
      {
@@ -1096,14 +1083,14 @@ public virtual  void  cam18clicks (){
               resetText ();
           }
 
-          else if (((string)clicked == "cam20move221")&&(global.finalbuttonpressed == debug))
+          else if (((string)clicked == "cam20move221")&&(global.finalbuttonpressed))
           {
               cameratools.Movetotarget("CAM21",global.camspeed);
               global.CAMPOSITION = 21;
               resetText ();
           }
 
-          else if (((string)clicked == "finalbutton")&&(global.pentagoninplace == debug))
+          else if (((string)clicked == "finalbutton")&&(global.pentagoninplace))
           {
 
                   resetText();
@@ -1754,7 +1741,6 @@ public virtual  void  showCellarbats (){
 
 public virtual  void  checkuSwitches (){
 
-    bool debug = true;
 
      if ((string)clicked == "switchu1")
     {
@@ -1762,7 +1748,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH1 CLICKED");
             global.uswitch1 = !global.uswitch1;
 
-                if (global.uswitch1 == debug)
+                if (global.uswitch1)
                 {
                      Vector3 pos = GameObject.Find("switchbut1").transform.localPosition;
                      pos.y = -0.2f;
@@ -1783,7 +1769,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH2 CLICKED");
             global.uswitch2 = !global.uswitch2;
 
-                if (global.uswitch2 == debug)
+                if (global.uswitch2)
                 {
                      Vector3 pos = GameObject.Find("switchbut2").transform.localPosition;
                      pos.y = -0.2f;
@@ -1803,7 +1789,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH3 CLICKED");
             global.uswitch3 = !global.uswitch3;
 
-                if (global.uswitch3 == debug)
+                if (global.uswitch3)
                 {
                      Vector3 pos = GameObject.Find("switchbut3").transform.localPosition;
                      pos.y = -0.2f;
@@ -1823,7 +1809,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH4 CLICKED");
             global.uswitch4 = !global.uswitch4;
 
-                if (global.uswitch4 == debug)
+                if (global.uswitch4)
                 {
                      Vector3 pos = GameObject.Find("switchbut4").transform.localPosition;
                      pos.y = -0.2f;
@@ -1843,7 +1829,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH5 CLICKED");
             global.uswitch5 = !global.uswitch5;
 
-                if (global.uswitch5 == debug)
+                if (global.uswitch5)
                 {
                      Vector3 pos = GameObject.Find("switchbut5").transform.localPosition;
                      pos.y = -0.2f;
@@ -1863,7 +1849,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH6 CLICKED");
             global.uswitch6 = !global.uswitch6;
 
-                if (global.uswitch6 == debug)
+                if (global.uswitch6)
                 {
                      Vector3 pos = GameObject.Find("switchbut6").transform.localPosition;
                      pos.y = -0.2f;
@@ -1883,7 +1869,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH7 CLICKED");
             global.uswitch7 = !global.uswitch7;
 
-                if (global.uswitch7 == debug)
+                if (global.uswitch7)
                 {
                      Vector3 pos = GameObject.Find("switchbut7").transform.localPosition;
                      pos.y = -0.2f;
@@ -1903,7 +1889,7 @@ public virtual  void  checkuSwitches (){
             Debug.Log ("SWITCH8 CLICKED");
             global.uswitch8 = !global.uswitch8;
 
-                if (global.uswitch8 == debug)
+                if (global.uswitch8)
                 {
                      Vector3 pos = GameObject.Find("switchbut8").transform.localPosition;
                      pos.y = -0.2f;
@@ -1945,10 +1931,9 @@ public virtual  void  checkuSwitches (){
 }
 
 public virtual  void  INITDOORS (){
-                  bool debug = true;
                   print ("DOORS OPENED = " + global.doorunderstairsopened);
 
-                  if (global.doorunderstairsopened == debug)
+                  if (global.doorunderstairsopened)
                   {
                      iTween.RotateTo(GameObject.Find("doorunderstairs"),iTween.Hash
                   ("y", 100 , "islocal",true,"time", 0,"easetype",iTween.EaseType.linear));
@@ -2073,9 +2058,8 @@ public virtual  void  checkSPHERESANDCRYSTALS (){
 
 public virtual  void  playFINALEVENTS (){
 
-     bool debug = true;
 
-     if ((global.pentagoninplace == debug)&&(global.crystalsused >= 5)&&(global.spheresused >= 5)&&(!global.finalbuttonpressed))
+     if ((global.pentagoninplace)&&(global.crystalsused >= 5)&&(global.spheresused >= 5)&&(!global.finalbuttonpressed))
      {
                 cameratools.Lookattarget("shelves3",1);
 

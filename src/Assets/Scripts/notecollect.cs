@@ -47,7 +47,6 @@ public class notecollect : MonoBehaviour
 
 	public virtual void checkClicks()
 	{
-		bool flag = true;
 		if (ID == 1 && RuntimeServices.EqualityOperator(clicked, "notecollect1") && global.CAMPOSITION == CAM && !global.note1got)
 		{
 			play.playPaper();
@@ -93,7 +92,7 @@ public class notecollect : MonoBehaviour
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect4"));
 			showitemCollected();
 		}
-		else if (ID == 5 && RuntimeServices.EqualityOperator(clicked, "notecollect5") && global.CAMPOSITION == CAM && !global.note5got && global.bathempty == flag)
+		else if (ID == 5 && RuntimeServices.EqualityOperator(clicked, "notecollect5") && global.CAMPOSITION == CAM && !global.note5got && global.bathempty)
 		{
 			play.playPaper();
 			global.note5got = true;
@@ -108,7 +107,6 @@ public class notecollect : MonoBehaviour
 
 	public virtual void checkOvers()
 	{
-		bool flag = true;
 		if (ID == 1 && RuntimeServices.EqualityOperator(overStuff, "notecollect1") && global.CAMPOSITION == CAM)
 		{
 			global.itemMode = 6;
@@ -129,7 +127,7 @@ public class notecollect : MonoBehaviour
 			global.itemMode = 6;
 			global.description = "A rotten piece of paper!";
 		}
-		else if (ID == 5 && RuntimeServices.EqualityOperator(overStuff, "notecollect5") && global.CAMPOSITION == CAM && global.bathempty == flag)
+		else if (ID == 5 && RuntimeServices.EqualityOperator(overStuff, "notecollect5") && global.CAMPOSITION == CAM && global.bathempty)
 		{
 			global.itemMode = 6;
 			global.description = "A blood soaked note!";
@@ -138,24 +136,23 @@ public class notecollect : MonoBehaviour
 
 	public virtual void checkVisibility()
 	{
-		bool flag = true;
-		if (global.note1got == flag)
+		if (global.note1got)
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect1"));
 		}
-		if (global.note2got == flag && GameObject.Find("notecollect2") != null)
+		if (global.note2got && GameObject.Find("notecollect2") != null)
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect2"));
 		}
-		if (global.note3got == flag && GameObject.Find("notecollect3") != null)
+		if (global.note3got && GameObject.Find("notecollect3") != null)
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect3"));
 		}
-		if (global.note4got == flag && GameObject.Find("notecollect4") != null)
+		if (global.note4got && GameObject.Find("notecollect4") != null)
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect4"));
 		}
-		if (global.note5got == flag && GameObject.Find("notecollect5") != null)
+		if (global.note5got && GameObject.Find("notecollect5") != null)
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect5"));
 		}

@@ -60,45 +60,44 @@ public class orbmover : MonoBehaviour
 
 	public virtual void checkifalreadygot()
 	{
-		bool flag = true;
-		if (ID == 1 && global.orb1got == flag)
+		if (ID == 1 && global.orb1got)
 		{
 			Debug.Log("ORB 1 ALREADY GOT");
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 2 && global.orb2got == flag)
+		else if (ID == 2 && global.orb2got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 3 && global.orb3got == flag)
+		else if (ID == 3 && global.orb3got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 4 && global.orb4got == flag)
+		else if (ID == 4 && global.orb4got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 5 && global.orb5got == flag)
+		else if (ID == 5 && global.orb5got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 6 && global.orb6got == flag)
+		else if (ID == 6 && global.orb6got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 7 && global.orb7got == flag)
+		else if (ID == 7 && global.orb7got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 8 && global.orb8got == flag)
+		else if (ID == 8 && global.orb8got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 9 && global.orb9got == flag)
+		else if (ID == 9 && global.orb9got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if (ID == 10 && global.orb10got == flag)
+		else if (ID == 10 && global.orb10got)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -16,35 +16,34 @@ public class pentacleswitch : MonoBehaviour {
 	
 		
 	void checkPentacles(){
-		bool TRUE = true;
 		checkSpheredrop();
 		if(ID == 1) checkShelves();
 		
-		if(global.pentacle1done == TRUE && GameObject.Find("pentacle-entrance1") != null){
+		if(global.pentacle1done && GameObject.Find("pentacle-entrance1") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-entrance1"), iTween.Hash("z", 180,"islocal", true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle2done == TRUE && GameObject.Find("pentacle-entrance2") != null){
+		if(global.pentacle2done && GameObject.Find("pentacle-entrance2") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-entrance2"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle3done == TRUE && GameObject.Find("pentacle-fridgekitchen") != null){
+		if(global.pentacle3done && GameObject.Find("pentacle-fridgekitchen") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-fridgekitchen"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle4done == TRUE && GameObject.Find("pentacle-kitchentable") != null){
+		if(global.pentacle4done && GameObject.Find("pentacle-kitchentable") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-kitchentable"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle5done == TRUE && GameObject.Find("pentacle-kitchenrug") != null){
+		if(global.pentacle5done && GameObject.Find("pentacle-kitchenrug") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-kitchenrug"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle6done == TRUE && GameObject.Find("pentacle-diningrug") != null){
+		if(global.pentacle6done && GameObject.Find("pentacle-diningrug") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-diningrug"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
-		if(global.pentacle7done == TRUE && GameObject.Find("pentacle-diningceiling") != null){
+		if(global.pentacle7done && GameObject.Find("pentacle-diningceiling") != null){
 			iTween.RotateTo(GameObject.Find("pentacle-diningceiling"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
@@ -136,14 +135,13 @@ public class pentacleswitch : MonoBehaviour {
 	
 	void checkOvers(){
 		
-		bool TRUE = true;
 		
 		//entrance
 		if (ID == 1 && overStuff == "pentacle-entrance1" && global.CAMPOSITION == CAM){
 			if(!global.pentacle1done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch, I wonder what it controls?";
-			}else if (global.pentacle1done == TRUE){
+			}else if (global.pentacle1done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -152,7 +150,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle2done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if(global.pentacle2done == TRUE){
+			}else if(global.pentacle2done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -162,7 +160,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle3done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle3done == TRUE){
+			}else if (global.pentacle3done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -171,7 +169,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle4done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle4done == TRUE){
+			}else if (global.pentacle4done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -180,7 +178,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle5done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle5done == TRUE){
+			}else if (global.pentacle5done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -191,7 +189,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle6done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle6done == TRUE){
+			}else if (global.pentacle6done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -200,7 +198,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle7done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle7done == TRUE){
+			}else if (global.pentacle7done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -209,7 +207,7 @@ public class pentacleswitch : MonoBehaviour {
 			if(!global.pentacle8done){
 				global.itemMode = 6;
 				global.description = "A pentacle switch.";
-			}else if (global.pentacle8done == TRUE){
+			}else if (global.pentacle8done){
 				global.description = "Switch activated!";
 			}
 		}
@@ -217,18 +215,16 @@ public class pentacleswitch : MonoBehaviour {
 	}
 	
 	void checkSpheredrop(){
-		bool TRUE = true;
 		
-		if(global.pentacle1done == TRUE && global.pentacle2done == TRUE && !global.sphere1got){
+		if(global.pentacle1done && global.pentacle2done && !global.sphere1got){
 			GameObject.Find("sphere1").rigidbody.useGravity = true;
 		}
 	}
 	
 	void checkKitchensecret(){
-		bool TRUE = true;
-		if(global.pentacle3done == TRUE && global.pentacle4done == TRUE && global.pentacle5done == TRUE){
+		if(global.pentacle3done && global.pentacle4done && global.pentacle5done){
 			
-			if(global.CAMPOSITION == 10 && global.CLOSEUP == TRUE){
+			if(global.CAMPOSITION == 10 && global.CLOSEUP){
 				global.CLOSEUP = false;
 				cameratools.Movetotarget("CAM10", global.camspeed);
 				Invoke("delayedLookat", 1);
@@ -252,8 +248,7 @@ public class pentacleswitch : MonoBehaviour {
 	
 	
 	void checkDiningsecret(){
-		bool TRUE = true;
-		if(global.pentacle6done == TRUE && global.pentacle7done == TRUE && global.pentacle8done == TRUE){
+		if(global.pentacle6done && global.pentacle7done && global.pentacle8done){
 			
 			
 			
@@ -271,11 +266,10 @@ public class pentacleswitch : MonoBehaviour {
 	}
 	
 	void checkShelves(){
-		bool TRUE = true;
-		if(global.diningsecretfound == TRUE){
+		if(global.diningsecretfound){
 			iTween.MoveBy(GameObject.Find("shelves1"), iTween.Hash("z", -2,"islocal",true, "time", 0, "easetype", "linear"));
 		}
-		if(global.kitchensecretfound == TRUE){
+		if(global.kitchensecretfound){
 			iTween.RotateBy(GameObject.Find("shelves2"), iTween.Hash("z", -0.25f,"islocal",true, "time", 0, "easetype", "linear"));
 		}
 	}

@@ -10,16 +10,14 @@ public class pentagoncollect : MonoBehaviour {
 	private bool over;	
 	
 	void checkPentagon(){
-		bool TRUE = true;
 		
 		
-		if(global.pentagongot == TRUE && GameObject.Find("pentagonstone1") != null){
+		if(global.pentagongot && GameObject.Find("pentagonstone1") != null){
 			Destroy(GameObject.Find("pentagonstone1"));
 		}
 	}
 	void OnMouseUp(){
-		bool TRUE = true;
-		if(global.CAMPOSITION == CAMPOS && !cameratools.cameramoving && global.boileropen == TRUE && !global.pentagongot){
+		if(global.CAMPOSITION == CAMPOS && !cameratools.cameramoving && global.boileropen && !global.pentagongot){
 			global.pentagongot = true;
 			ES2.Save<bool>(true, "pentagongot");
 			Destroy(GameObject.Find("pentagonstone1"));
@@ -29,8 +27,7 @@ public class pentagoncollect : MonoBehaviour {
 	}
 	
 	void OnMouseOver(){
-		bool TRUE = true;
-		if(global.CAMPOSITION == CAMPOS && !cameratools.cameramoving && global.boileropen == TRUE){
+		if(global.CAMPOSITION == CAMPOS && !cameratools.cameramoving && global.boileropen){
 			global.description = "Some kind of centre stone!";
 			over = true;
 		}
@@ -42,8 +39,7 @@ public class pentagoncollect : MonoBehaviour {
 	
 	
 	void LateUpdate () {
-		bool TRUE = true;
-		if(over == TRUE){
+		if(over){
 			global.itemMode = 6;
 		}
 		

@@ -15,9 +15,8 @@ public class pictures : MonoBehaviour {
 	
 	
 	void checkPictures(){
-		bool TRUE = true;
 		
-		if(global.picture1done == TRUE && GameObject.Find("spherecollect1") != null){
+		if(global.picture1done && GameObject.Find("spherecollect1") != null){
 			GameObject.Find("picture1fall").animation["fall"].speed = 4;
 			GameObject.Find("picture1fall").animation.Play("fall");
 		}

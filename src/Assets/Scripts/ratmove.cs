@@ -18,13 +18,12 @@ public class ratmove : MonoBehaviour {
 	
 	
 	public virtual void  moveRat (){
-		bool mybool=true;
 		play.playRatsound();
-		if(Xaxis==mybool){
+		if(Xaxis){
 		iTween.MoveBy(gameObject,iTween.Hash("x",offset,"time",timetomove,"easetype",easingtype,"oncomplete","movementCOMPLETED","oncompletetarget",gameObject,"islocal",true));
-			}else if (Yaxis==mybool){
+			}else if (Yaxis){
 				iTween.MoveBy(gameObject,iTween.Hash("y",offset,"time",timetomove,"easetype",easingtype,"oncomplete","movementCOMPLETED","oncompletetarget",gameObject,"islocal",true));
-				}else if (Zaxis==mybool){
+				}else if (Zaxis){
 					iTween.MoveBy(gameObject,iTween.Hash("z",offset,"time",timetomove,"easetype",easingtype,"oncomplete","movementCOMPLETED","oncompletetarget",gameObject,"islocal",true));
 					}
 				

@@ -59,13 +59,12 @@ public class rugmove : MonoBehaviour {
 		}
 		
 		public virtual void  checkOvers (){
-			bool Xbool=true;
 			if(ID==1 && RuntimeServices.EqualityOperator(overStuff, "rug1") && global.CAMPOSITION==CAM){
 				if (global.rug1moved==false){
 					        global.itemMode=6;
 													
 							global.description="An old dirty rug!";	
-				}else if (global.rug1moved==Xbool){
+				}else if (global.rug1moved){
 						global.description="Rug moved already!";	
 					}
 			}else if(ID==2 && RuntimeServices.EqualityOperator(overStuff, "rug2") && global.CAMPOSITION==CAM){
@@ -73,7 +72,7 @@ public class rugmove : MonoBehaviour {
 					        global.itemMode=6;
 													
 						global.description="An old blood stained rug.";	
-				}else if (global.rug2moved==Xbool){
+				}else if (global.rug2moved){
 						global.description="Rug moved already!";	
 					}
 			}else if(ID==3 && RuntimeServices.EqualityOperator(overStuff, "rug3") && global.CAMPOSITION==CAM){
@@ -81,7 +80,7 @@ public class rugmove : MonoBehaviour {
 					        global.itemMode=6;
 													
 						global.description="A dirty smelly old rug.";	
-				}else if (global.rug3moved==Xbool){
+				}else if (global.rug3moved){
 						global.description="Rug moved!";	
 					}
 			}else if(ID==4 && RuntimeServices.EqualityOperator(overStuff, "rug4") && global.CAMPOSITION==CAM){
@@ -89,7 +88,7 @@ public class rugmove : MonoBehaviour {
 					        global.itemMode=6;
 													
 						global.description="A blood stained rug.";	
-				}else if (global.rug4moved==Xbool){
+				}else if (global.rug4moved){
 						global.description="Rug moved!";	
 					}
 			}

@@ -15,8 +15,7 @@ public class spannercollect : MonoBehaviour {
 		
 		public virtual void  checkSpanner (){
 			
-			bool mybool=true;
-			if (global.spannergot==mybool){
+			if (global.spannergot){
 				if(GameObject.Find("spanner3d")!=null){
       			Destroy(GameObject.Find("spanner3d"));
       			}
@@ -54,8 +53,7 @@ public class spannercollect : MonoBehaviour {
 		
 		public virtual void LateUpdate (){
 			
-			bool mybool=true;
-			if (over==mybool){
+			if (over){
 					global.itemMode=6;
 					}
 						}

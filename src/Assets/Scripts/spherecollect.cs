@@ -23,28 +23,27 @@ public class spherecollect : MonoBehaviour {
 		
 		public virtual void  checkSpheres (){
 			
-			bool mybool=true;
-			if (global.sphere1got==mybool){
+			if (global.sphere1got){
 				if(GameObject.Find("spherecollect1")!=null){
       			Destroy(GameObject.Find("spherecollect1"));
       			}
 				}
-				if (global.sphere2got==mybool){
+				if (global.sphere2got){
 					if(GameObject.Find("spherecollect2")!=null){
       			Destroy(GameObject.Find("spherecollect2"));
       			}
       			}
-      			if (global.sphere3got==mybool){
+      			if (global.sphere3got){
       				if(GameObject.Find("spherecollect3")!=null){
       			Destroy(GameObject.Find("spherecollect3"));
       			}
       			}
-      			if (global.sphere4got==mybool){
+      			if (global.sphere4got){
       				if(GameObject.Find("spherecollect4")!=null){
       			Destroy(GameObject.Find("spherecollect4"));
       			}
       			}
-      			if (global.sphere5got==mybool){
+      			if (global.sphere5got){
       				if(GameObject.Find("spherecollect5")!=null){
       			Destroy(GameObject.Find("spherecollect5"));
       			}

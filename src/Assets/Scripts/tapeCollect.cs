@@ -23,28 +23,27 @@ public class tapeCollect : MonoBehaviour {
 		
 		public virtual void  checkTapes (){
 			
-			bool mybool=true;
-			if (global.tape1got==mybool){
+			if (global.tape1got){
 				if(GameObject.Find("tape1")!=null){
       			Destroy(GameObject.Find("tape1"));
       			}
 				}
-				if (global.tape2got==mybool){
+				if (global.tape2got){
 					if(GameObject.Find("tape2")!=null){
       			Destroy(GameObject.Find("tape2"));
       			}
       			}
-      			if (global.tape3got==mybool){
+      			if (global.tape3got){
       				if(GameObject.Find("tape3")!=null){
       			Destroy(GameObject.Find("tape3"));
       			}
       			}
-      			if (global.tape4got==mybool){
+      			if (global.tape4got){
       				if(GameObject.Find("tape4")!=null){
       			Destroy(GameObject.Find("tape4"));
       			}
       			}
-      			if (global.tape5got==mybool){
+      			if (global.tape5got){
       				if(GameObject.Find("tape5")!=null){
       			Destroy(GameObject.Find("tape5"));
       			}

@@ -36,8 +36,7 @@ public class timerScript : MonoBehaviour {
  	
 
  public virtual void OnGUI () {
- 	bool mybool=true;
- if(timeron==mybool){ //https://forum.unity3d.com/threads/formatting-system-datetime-frame-time.356188/
+ if(timeron){ //https://forum.unity3d.com/threads/formatting-system-datetime-frame-time.356188/
    overallTime = Time.time;                                // this time is extracted from overallTime
    guiTime = Time.time - startTime + timesaved;
    		minutes = (int) guiTime/60;

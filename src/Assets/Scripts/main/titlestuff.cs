@@ -83,11 +83,10 @@ public class titlestuff : MonoBehaviour
 
 	public void CONTINUEGAME ()
 	{
-		bool save = true;
 
 
 		if (!continueclicked)
-			if (global.gameActive == save) {
+			if (global.gameActive) {
 				continueclicked = true;
 
 				Application.LoadLevel ("main");
@@ -109,9 +108,8 @@ public class titlestuff : MonoBehaviour
 	}
 
 	public void CHECKIFMUTED () {
-		bool save = true;
 
-		if (global.muted == save) {
+		if (global.muted) {
 			AudioListener.volume = 0;
 			GameObject.Find ("TITLEMUTEBUTTON").GetComponent<Image> ().sprite = muteonImage;
 

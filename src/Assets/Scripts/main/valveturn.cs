@@ -13,29 +13,28 @@ public class valveturn : MonoBehaviour
 	public int CAMPOS;
 	
 	public void checkValves () {
-		bool save = true;
 		
-		if (global.valve1done == save)
+		if (global.valve1done)
 			if (GameObject.Find("nut1") != null)
 			iTween.RotateTo(GameObject.Find("nut1"), iTween.Hash("x",90,"islocal",true,"time",0, "easetype","linear"));
 		
-		if (global.valve2done == save)
+		if (global.valve2done)
 			if (GameObject.Find("nut2") != null)
 			iTween.RotateTo(GameObject.Find("nut2"), iTween.Hash("x",90,"islocal",true,"time",0, "easetype","linear"));
 		
-		if (global.valve3done == save)
+		if (global.valve3done)
 			if (GameObject.Find("nut3") != null)
 			iTween.RotateTo(GameObject.Find("nut3"), iTween.Hash("x",90,"islocal",true,"time",0, "easetype","linear"));
 		
-		if (global.valve4done == save)
+		if (global.valve4done)
 			if (GameObject.Find("nut4") != null)
 			iTween.RotateTo(GameObject.Find("nut4"), iTween.Hash("x",90,"islocal",true,"time",0, "easetype","linear"));
 		
-		if (global.valve5done == save)
+		if (global.valve5done)
 			if (GameObject.Find("nut5") != null)
 			iTween.RotateTo(GameObject.Find("nut5"), iTween.Hash("x",90,"islocal",true,"time",0, "easetype","linear"));
 		
-		if (global.valves2do == 0 && global.boileropen == save)
+		if (global.valves2do == 0 && global.boileropen)
 			iTween.RotateTo(GameObject.Find("ovendoor"), iTween.Hash("y",-90,"islocal",true,"time",0, "easetype","linear"));
 				
 		
