@@ -18,7 +18,7 @@ public class cameramovetools : MonoBehaviour {
 
 	public Vector3 cameralookPREVIOUStargetrotation;
 		
-	public Vector3 cameralooktargetrotation;
+	public Vector3 cameralooktargetposition;
 	
 	public GameObject cameralookObjecttarget;
 	
@@ -132,9 +132,9 @@ public void Cameramovepreviouscomplete(){
 			
 			cameralookObjecttarget = GameObject.Find(ltargetname);
 			
-			cameralooktargetrotation = cameralookObjecttarget.transform.position;
+			cameralooktargetposition = cameralookObjecttarget.transform.position;
 			
-			iTween.LookTo(cameraObject, iTween.Hash("looktarget", cameralooktargetrotation, "time", ltimetomove, "easetype", easingtype));
+			iTween.LookTo(cameraObject, iTween.Hash("looktarget", cameralooktargetposition, "time", ltimetomove, "easetype", easingtype));
 			
 			iTween.RotateTo(cameraObject, iTween.Hash("delay", ltimetomove*2, "rotation", cameralookPREVIOUStargetrotation, "time", ltimetomove, "easetype", easingtype, "oncomplete", "Cameramovecomplete", "oncompletetarget", gameObject));
 		

@@ -34,7 +34,7 @@ public class introstuff : MonoBehaviour
 
 	public float MouseY;
 
-	public bool sidergateopened;
+	public bool sidegrateopened;
 
 	public bool tombstonefell;
 
@@ -134,10 +134,10 @@ public class introstuff : MonoBehaviour
 			}
 			else if (global.CAMPOSITION == 2)
 			{
-				if (RuntimeServices.EqualityOperator(clicked, "sidegrate") && !sidergateopened)
+				if (RuntimeServices.EqualityOperator(clicked, "sidegrate") && !sidegrateopened)
 				{
 					Debug.Log("GRATE CLICKED");
-					sidergateopened = true;
+					sidegrateopened = true;
 					play.playOpengrate();
 					GameObject.Find("anim-sidegrate").animation.Play("sidegrateopen");
 				}
@@ -369,12 +369,12 @@ public class introstuff : MonoBehaviour
 			global.itemMode = 2;
 			global.description = "Head back to the front of the house?";
 		}
-		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && !sidergateopened)
+		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && !sidegrateopened)
 		{
 			global.itemMode = 3;
 			global.description = "A rotten old door!";
 		}
-		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && sidergateopened)
+		else if (RuntimeServices.EqualityOperator(overStuff, "sidegrate") && sidegrateopened)
 		{
 			global.description = "Door opened!";
 		}
