@@ -282,11 +282,11 @@ Invoke("stopredFX", FXtime);
 
 public void tweenOnUpdateCallBack( float newValue  ){
 redfade = newValue;
-RenderSettings.ambientLight = new Color32((byte)redfade, (byte)36, (byte)47,255);
+RenderSettings.ambientLight = new Color32((byte)redfade, 36, 47,255);
 }
 
 public void stopredFX (){
-RenderSettings.ambientLight = new Color32((byte)29, (byte)36, (byte)47,255);
+RenderSettings.ambientLight = new Color32(29, 36, 47,255);
 }
 
 public void spotlightFlicker (float timetoflicker){

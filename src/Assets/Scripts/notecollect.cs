@@ -54,7 +54,7 @@ public class notecollect : MonoBehaviour
 			ES2.Save(true, "note1got");
 			global.notesgot = global.notesgot + 1;
 			ES2.Save(global.notesgot, "notesgot");
-			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", (object)global.notesgot));
+			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", global.notesgot));
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect1"));
 			showitemCollected();
 		}
@@ -65,7 +65,7 @@ public class notecollect : MonoBehaviour
 			ES2.Save(true, "note2got");
 			global.notesgot = global.notesgot + 1;
 			ES2.Save(global.notesgot, "notesgot");
-			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", (object)global.notesgot));
+			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", global.notesgot));
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect2"));
 			GameObject.Find("boxmesh1").collider.enabled = true;
 			showitemCollected();
@@ -77,7 +77,7 @@ public class notecollect : MonoBehaviour
 			ES2.Save(true, "note3got");
 			global.notesgot = global.notesgot + 1;
 			ES2.Save(global.notesgot, "notesgot");
-			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", (object)global.notesgot));
+			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", global.notesgot));
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect3"));
 			showitemCollected();
 		}
@@ -88,7 +88,7 @@ public class notecollect : MonoBehaviour
 			ES2.Save(true, "note4got");
 			global.notesgot = global.notesgot + 1;
 			ES2.Save(global.notesgot, "notesgot");
-			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", (object)global.notesgot));
+			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", global.notesgot));
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect4"));
 			showitemCollected();
 		}
@@ -99,7 +99,7 @@ public class notecollect : MonoBehaviour
 			ES2.Save(true, "note5got");
 			global.notesgot = global.notesgot + 1;
 			ES2.Save(global.notesgot, "notesgot");
-			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", (object)global.notesgot));
+			Debug.Log(RuntimeServices.op_Addition("NOTESGOT = ", global.notesgot));
 			UnityEngine.Object.Destroy(GameObject.Find("notecollect5"));
 			showitemCollected();
 		}

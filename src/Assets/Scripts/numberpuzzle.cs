@@ -97,28 +97,28 @@ public class numberpuzzle : MonoBehaviour
 			{
 				turning = true;
 				checkCube1();
-				Debug.Log(RuntimeServices.op_Addition("CUBE 1 CLICKED = ", (object)cube1number));
+				Debug.Log(RuntimeServices.op_Addition("CUBE 1 CLICKED = ", cube1number));
 				play.playClick();
 			}
 			else if (RuntimeServices.EqualityOperator(clicked, "numcube2") && !turning)
 			{
 				turning = true;
 				checkCube2();
-				Debug.Log(RuntimeServices.op_Addition("CUBE 2 CLICKED = ", (object)cube2number));
+				Debug.Log(RuntimeServices.op_Addition("CUBE 2 CLICKED = ", cube2number));
 				play.playClick();
 			}
 			else if (RuntimeServices.EqualityOperator(clicked, "numcube3") && !turning)
 			{
 				turning = true;
 				checkCube3();
-				Debug.Log(RuntimeServices.op_Addition("CUBE 3 CLICKED = ", (object)cube3number));
+				Debug.Log(RuntimeServices.op_Addition("CUBE 3 CLICKED = ", cube3number));
 				play.playClick();
 			}
 			else if (RuntimeServices.EqualityOperator(clicked, "numcube4") && !turning)
 			{
 				turning = true;
 				checkCube4();
-				Debug.Log(RuntimeServices.op_Addition("CUBE 4 CLICKED = ", (object)cube4number));
+				Debug.Log(RuntimeServices.op_Addition("CUBE 4 CLICKED = ", cube4number));
 				play.playClick();
 			}
 		}

@@ -46,7 +46,7 @@ public class pointermain : MonoBehaviour {
 	public virtual void OnGUI (){
 		mousePos = Input.mousePosition;
 		//Cursor Preview
-		pos = new Rect(mousePos.x - cursorImage.width / 2, Screen.height - mousePos.y - cursorImage1.height / 2, cursorImage1.width/1, cursorImage1.height/1);								
+		pos = new Rect(mousePos.x - cursorImage.width / 2, Screen.height - mousePos.y - cursorImage1.height / 2, cursorImage1.width, cursorImage1.height);								
 		
 		mousePos2d = Input.mousePosition;
 		mousex = mousePos2d.x / Screen.width;

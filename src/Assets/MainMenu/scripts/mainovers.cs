@@ -118,7 +118,7 @@ public class mainovers : MonoBehaviour
             if (!global.ghost1moved)
             {
                 global.ghost1moved = true;
-                (((ghost1moveupwards)(GameObject.Find("ghost1").GetComponent(typeof(ghost1moveupwards))))).SendMessage("moveGhost");
+                GameObject.Find("ghost1").GetComponent(typeof(ghost1moveupwards)).SendMessage("moveGhost");
             }
         }
         else
@@ -188,9 +188,9 @@ public class mainovers : MonoBehaviour
             {
                 global.ratundertablelanding = true;
                 cameratools.Camerashake(0.5f, 0.5f, 0.5f, 0.5f);
-                (((ratmove)(GameObject.Find("ratty4").GetComponent(typeof(ratmove))))).SendMessage("moveRat");
-                (((ratmove)(GameObject.Find("ratty5").GetComponent(typeof(ratmove))))).SendMessage("moveRat");
-                (((ratmove)(GameObject.Find("ratty6").GetComponent(typeof(ratmove))))).SendMessage("moveRat");
+                GameObject.Find("ratty4").GetComponent(typeof(ratmove)).SendMessage("moveRat");
+                GameObject.Find("ratty5").GetComponent(typeof(ratmove)).SendMessage("moveRat");
+                GameObject.Find("ratty6").GetComponent(typeof(ratmove)).SendMessage("moveRat");
             }
         }
         else
@@ -366,7 +366,7 @@ public class mainovers : MonoBehaviour
             if (!global.ghost3moved)
             {
                 global.ghost3moved = true;
-                (((ghost1moveupwards)(GameObject.Find("ghost3").GetComponent(typeof(ghost1moveupwards))))).SendMessage("moveGhost");
+                GameObject.Find("ghost3").GetComponent(typeof(ghost1moveupwards)).SendMessage("moveGhost");
             }
         }
         else
@@ -650,7 +650,7 @@ public class mainovers : MonoBehaviour
             if (!global.ghost4moved)
             {
                 global.ghost4moved = true;
-                (((ghost1moveupwards)(GameObject.Find("ghost4").GetComponent(typeof(ghost1moveupwards))))).SendMessage("moveGhost");
+                GameObject.Find("ghost4").GetComponent(typeof(ghost1moveupwards)).SendMessage("moveGhost");
             }
         }
         else
@@ -844,7 +844,7 @@ public class mainovers : MonoBehaviour
             if (!global.ghost5moved)
             {
                 global.ghost5moved = true;
-                (((ghost1moveupwards)(GameObject.Find("ghost5").GetComponent(typeof(ghost1moveupwards))))).SendMessage("moveGhost");
+                GameObject.Find("ghost5").GetComponent(typeof(ghost1moveupwards)).SendMessage("moveGhost");
             }
         }
         else
