@@ -10,7 +10,7 @@ public class HouseTests
 	static string Message => GameObject.Find("DROPINTEXT").GetComponent<Text>().text;
 
 	[Fact]
-	public void J8_Walking_moves_between_positions_with_their_hover_texts()
+	public void Walking_moves_between_positions_with_their_hover_texts()
 	{
 		var global = House.Start();
 		Scene.Hover("enterhouse");
@@ -45,7 +45,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J9_Inventory_opens_shows_what_was_got_and_chooses_items()
+	public void Inventory_opens_shows_what_was_got_and_chooses_items()
 	{
 		var global = House.Start(1);
 		var inventory = House.Inventory;
@@ -87,7 +87,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J10_Switch_puzzle_opens_the_door_under_the_stairs_and_it_stays_open()
+	public void Switch_puzzle_opens_the_door_under_the_stairs_and_it_stays_open()
 	{
 		var global = House.Start();
 		House.Go("enterhouse", 2.1f);
@@ -115,7 +115,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J11_Clock_times_remove_the_shelves_and_free_the_cog_key()
+	public void Clock_times_remove_the_shelves_and_free_the_cog_key()
 	{
 		var global = House.Start();
 		House.Go("enterhouse", 2.1f);
@@ -141,7 +141,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J12_Cog_locks_open_the_dining_room_and_the_cellar_with_the_cog_key()
+	public void Cog_locks_open_the_dining_room_and_the_cellar_with_the_cog_key()
 	{
 		var global = House.Start(6);
 		global.cogkeygot = true;
@@ -166,7 +166,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J13_Box_key_is_taken_once_and_opens_the_locked_boxes()
+	public void Box_key_is_taken_once_and_opens_the_locked_boxes()
 	{
 		var global = House.Start(28);
 		Scene.Hover("boxmesh4");
@@ -198,7 +198,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J14_Pentacles_drop_the_sphere_and_open_the_kitchen_and_dining_secrets()
+	public void Pentacles_drop_the_sphere_and_open_the_kitchen_and_dining_secrets()
 	{
 		var global = House.Start();
 		var (shelves1, shelves2) = (At("shelves1"), GameObject.Find("shelves2").transform.eulerAngles);
@@ -228,7 +228,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J15_Collecting_takes_each_item_once_at_its_position()
+	public void Collecting_takes_each_item_once_at_its_position()
 	{
 		var global = House.Start();
 		foreach (var (item, position) in new[] { ("notecollect1", 3), ("tape1", 2), ("sphere3", 11), ("crystal2", 12), ("spanner3d", 30), ("pentagonstone1", 19) })
@@ -257,7 +257,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J16_Ectoplasm_samples_from_orbs_pictures_paintings_and_bodies()
+	public void Ectoplasm_samples_from_orbs_pictures_paintings_and_bodies()
 	{
 		var global = House.Open();
 		var orb = GameObject.Find("ORB2").GetComponent<orbmover>();
@@ -292,7 +292,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J17_Valves_turned_with_the_spanner_count_down_and_open_the_boiler()
+	public void Valves_turned_with_the_spanner_count_down_and_open_the_boiler()
 	{
 		var global = House.Start(19);
 		global.spannergot = true;
@@ -319,7 +319,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J18_Attic_codes_raise_the_phase_and_lower_the_ladder()
+	public void Attic_codes_raise_the_phase_and_lower_the_ladder()
 	{
 		var global = House.Start(26);
 		var codes = new[] { ("numcube1 numcube1 numcube1 numcube4 numcube4 numcube4", -5), ("numcube2 numcube3 numcube4", -10),
@@ -343,7 +343,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J19_Altar_takes_spheres_crystals_and_the_stone_and_the_final_button_opens_the_shelves()
+	public void Altar_takes_spheres_crystals_and_the_stone_and_the_final_button_opens_the_shelves()
 	{
 		var global = House.Start();
 		int[] spheres = { 1, 6, 11, 29, 34 }, crystals = { 4, 12, 20, 24, 35 };
@@ -386,7 +386,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J20_Ending_scares_then_shows_the_game_over_page_and_its_button_leaves()
+	public void Ending_scares_then_shows_the_game_over_page_and_its_button_leaves()
 	{
 		var global = House.Start(23);
 		Scene.Click("cam22move223");
@@ -418,7 +418,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J21_Rats_run_and_ghosts_rise_when_their_spots_are_first_seen()
+	public void Rats_run_and_ghosts_rise_when_their_spots_are_first_seen()
 	{
 		var global = House.Start(3);
 		var rat = At("ratty4").z;
@@ -438,7 +438,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J21_Bathroom_kitchen_and_fireplace_props_react_to_clicks()
+	public void Bathroom_kitchen_and_fireplace_props_react_to_clicks()
 	{
 		var global = House.Start(30);
 		var fireplace = At("fireplace3d").z;
@@ -474,7 +474,7 @@ public class HouseTests
 	}
 
 	[Fact]
-	public void J21_Barrels_rugs_books_and_lights_move_and_go_back()
+	public void Barrels_rugs_books_and_lights_move_and_go_back()
 	{
 		var global = House.Start(17);
 		var (barrel, rug) = (At("barrel1").x, At("rug1").x);

@@ -7,7 +7,7 @@ using Xunit;
 public class OpeningTests
 {
 	[Fact]
-	public void J1_Splash_requests_the_title_five_seconds_after_the_level_starts()
+	public void Splash_requests_the_title_five_seconds_after_the_level_starts()
 	{
 		Scene.Open("psisplash");
 		Host.Button("splashClicked");
@@ -26,7 +26,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J2_New_game_resets_every_saved_value_and_requests_the_intro_once()
+	public void New_game_resets_every_saved_value_and_requests_the_intro_once()
 	{
 		var data = SavedGame();
 		ES2.Save(3, "clockstate");
@@ -44,7 +44,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J3_Continue_goes_to_the_house_only_with_a_saved_active_game()
+	public void Continue_goes_to_the_house_only_with_a_saved_active_game()
 	{
 		Scene.Open("title");
 		Host.Run(0.2f);
@@ -60,7 +60,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J4_Mute_toggles_the_volume_and_sprite_and_the_next_start_applies_it()
+	public void Mute_toggles_the_volume_and_sprite_and_the_next_start_applies_it()
 	{
 		Scene.Open("title");
 		Host.Run(0.2f);
@@ -82,7 +82,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J5_Title_extras_show_credits_switch_the_screen_and_open_pages()
+	public void Title_extras_show_credits_switch_the_screen_and_open_pages()
 	{
 		Scene.Open("title");
 		Host.Run(0.2f);
@@ -120,7 +120,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J6_Intro_clicks_move_the_camera_between_its_positions_after_the_intro_text()
+	public void Intro_clicks_move_the_camera_between_its_positions_after_the_intro_text()
 	{
 		var global = Scene.Open("2intro");
 		Host.Run(0.2f);
@@ -154,7 +154,7 @@ public class OpeningTests
 	}
 
 	[Fact]
-	public void J7_Intro_five_pentacles_open_the_door_and_entering_loads_the_house()
+	public void Intro_five_pentacles_open_the_door_and_entering_loads_the_house()
 	{
 		var global = Scene.Open("2intro");
 		Host.Button("HIDEINTRO");

@@ -11,7 +11,7 @@ public class SystemTests
 	static readonly FieldInfo[] SaveStates = typeof(globalvars).GetFields().SkipWhile(f => f.Name != "muted").ToArray();
 
 	[Fact]
-	public void J22_First_start_resets_the_save_and_a_later_start_loads_it_back()
+	public void First_start_resets_the_save_and_a_later_start_loads_it_back()
 	{
 		var global = House.Open();
 		Host.Run(0.6f);
@@ -33,7 +33,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J23_Timer_shows_play_time_with_the_saved_seconds_and_pauses_and_stops()
+	public void Timer_shows_play_time_with_the_saved_seconds_and_pauses_and_stops()
 	{
 		House.Open();
 		Host.Run(65.5f);
@@ -56,7 +56,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J24_Cursor_follows_the_item_and_mode_and_the_hover_text_follows_the_mouse()
+	public void Cursor_follows_the_item_and_mode_and_the_hover_text_follows_the_mouse()
 	{
 		var global = House.Open();
 		var pointer = House.Camera.GetComponent<pointermain>();
@@ -86,7 +86,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J25_Item_message_slides_in_stops_at_minus_90_and_hides()
+	public void Item_message_slides_in_stops_at_minus_90_and_hides()
 	{
 		var global = House.Open();
 		var message = GameObject.Find("DROPINTEXT").GetComponent<Text>();
@@ -105,7 +105,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J26_Every_cue_plays_its_clip_and_ambient_sounds_play_only_when_on()
+	public void Every_cue_plays_its_clip_and_ambient_sounds_play_only_when_on()
 	{
 		House.Open();
 		var play = House.Camera.GetComponent<audiomanager>();
@@ -132,7 +132,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J27_Scenery_moves_turns_and_swings_on_the_clock()
+	public void Scenery_moves_turns_and_swings_on_the_clock()
 	{
 		Scene.Open("title");
 		var logo = GameObject.Find("titlelogo").GetComponent<titlemove>();
@@ -161,7 +161,7 @@ public class SystemTests
 	}
 
 	[Fact]
-	public void J27_Scenery_shakes_animates_scales_and_removes_itself()
+	public void Scenery_shakes_animates_scales_and_removes_itself()
 	{
 		House.Open();
 		var shaker = GameObject.Find("chandelier").GetComponent<shakeRandom>();
