@@ -93,6 +93,7 @@ public float messageX;
 public float messageXspeed;
 public bool messageinmotion = false;
 public float messagelength;
+public float messagetime;
 public Text dropintext; //dropintext
 public GameObject movingdropintext;
 public float redfade = 255;
@@ -238,6 +239,7 @@ Application.ExternalEval("window.open('" + safeurl + "','_blank')");
 
 public void itemCollected (string message2show, float time2show){
 	messageinmotion = true;
+	messagetime = time2show;
 	CancelInvoke("hideitemCollected");
 	dropintext.text = message2show;
 	movingdropintext.SetActive(true);	
@@ -255,7 +257,7 @@ public void itemCollected (string message2show, float time2show){
   Vector2 newPosition = dropintext.rectTransform.anchoredPosition;
   newPosition.x = -90;
   dropintext.rectTransform.anchoredPosition = newPosition;
-  Invoke("hideitemCollected", messagelength);
+  Invoke("hideitemCollected", messagetime);
   } else if (messageX < -90){
   messageX = messageX + messageXspeed;
   Vector2 newPosition = dropintext.rectTransform.anchoredPosition;

@@ -225,6 +225,7 @@ public class HouseTests
 		Assert.Equal(shelves1.z - 2, At("shelves1").z);
 		Assert.Equal(shelves2.z - 90, GameObject.Find("shelves2").transform.eulerAngles.z);
 		Assert.Equal(180, GameObject.Find("pentacle-entrance1").transform.eulerAngles.z);
+		Assert.Equal(180, GameObject.Find("pentacle-diningceiling2").transform.eulerAngles.z);
 	}
 
 	[Fact]
@@ -271,13 +272,13 @@ public class HouseTests
 		Assert.False(global.picture2done);
 		House.Choose(1);
 		Assert.Equal(2, global.itemActive);
-		foreach (var (sample, position) in new[] { ("picture1fall", 1), ("painting2", 4), ("painting2", 4), ("body1", 16), ("ORB2", 3) })
+		foreach (var (sample, position) in new[] { ("painting3", 12), ("picture1fall", 1), ("painting2", 4), ("painting2", 4), ("body1", 16), ("ORB2", 3) })
 		{
 			House.Take(sample, position);
 			Host.Run(0.6f);
 		}
-		Assert.Equal((1, 2, 1), (ES2.Load<int>("orbsgot"), ES2.Load<int>("picturesdone"), ES2.Load<int>("bodiesgot")));
-		Assert.Equal(3, Host.Log.Count(l => l == "sound: camerasound"));
+		Assert.Equal((1, 3, 1), (ES2.Load<int>("orbsgot"), ES2.Load<int>("picturesdone"), ES2.Load<int>("bodiesgot")));
+		Assert.Equal(4, Host.Log.Count(l => l == "sound: camerasound"));
 		Assert.Contains("animation: picture1fall fall", Host.Log);
 		Assert.NotNull(GameObject.Find("orbparticles(Clone)"));
 		Assert.Equal("Orb dissipated - trapped spirits released!", Message);
@@ -289,6 +290,8 @@ public class HouseTests
 		Assert.Equal((Color)new Color32(29, 36, 47, 255), RenderSettings.ambientLight);
 		Host.Run(2);
 		Assert.Null(GameObject.Find("orbparticles(Clone)"));
+		Host.Run(2.2f);
+		Assert.Null(GameObject.Find("bugs3"));
 	}
 
 	[Fact]
@@ -305,6 +308,8 @@ public class HouseTests
 			Scene.Click("nut" + i);
 			Assert.Equal(5 - i, ES2.Load<int>("valves2do"));
 		}
+		Host.Run(0.1f);
+		Assert.Equal(1, global.itemMode);
 		Host.Run(2.1f);
 		Assert.Equal(0, GameObject.Find("redbar").transform.localScale.y, 3);
 		Assert.True(ES2.Load<bool>("boileropen"));

@@ -91,7 +91,8 @@ public class SystemTests
 		var global = House.Open();
 		var message = GameObject.Find("DROPINTEXT").GetComponent<Text>();
 		Host.Run(4);
-		Assert.Null(GameObject.Find("DROPINTEXT"));
+		Assert.Equal("Click 'i' to open inventory!", message.text);
+		Assert.NotNull(GameObject.Find("DROPINTEXT"));
 		global.itemCollected("Old rusty key collected!", global.messagelength);
 		Assert.Equal(("Old rusty key collected!", -1280f), (message.text, message.rectTransform.anchoredPosition.x));
 		Host.Frame();

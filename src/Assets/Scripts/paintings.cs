@@ -99,7 +99,7 @@ public class paintings : MonoBehaviour {
 			showitemCollectedCAMERA();
 			play.playBugscamper();
 			bug3Particles.particleSystem.Play();
-			Object.Destroy(bug3Particles,bug3Particles.particleSystem.duration + 2);
+			Object.Destroy(bug3Particles.gameObject,bug3Particles.particleSystem.duration + 2);
 		}
 		
 		if(ID == 4 && !global.picture4done){
@@ -110,7 +110,7 @@ public class paintings : MonoBehaviour {
 			showitemCollectedCAMERA();
 			play.playBugscamper();
 			bug4Particles.particleSystem.Play();
-			Object.Destroy(bug4Particles,bug4Particles.particleSystem.duration + 2);
+			Object.Destroy(bug4Particles.gameObject,bug4Particles.particleSystem.duration + 2);
 		}
 		
 		if(ID == 5 && !global.picture5done){

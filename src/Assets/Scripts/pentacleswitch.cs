@@ -47,6 +47,10 @@ public class pentacleswitch : MonoBehaviour {
 			iTween.RotateTo(GameObject.Find("pentacle-diningceiling"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
 		}	
 		
+		if(global.pentacle8done && GameObject.Find("pentacle-diningceiling2") != null){
+			iTween.RotateTo(GameObject.Find("pentacle-diningceiling2"), iTween.Hash("z", 180,"islocal",true, "time", 0, "easetype", "linear"));
+		}	
+		
 		
 		
 	}

@@ -192,6 +192,7 @@ public class valveturn : MonoBehaviour
 	}
 
 	public void OnMouseOver () {
+		over = false;
 		// VALVE 1
 		if (gameObject.name == "nut1") {
 			if (global.valve1done == false && global.CAMPOSITION == CAMPOS && cameratools.cameramoving == false) {
